@@ -244,5 +244,27 @@ public partial class MenuController : MonoBehaviour {
 		// The reply is handled in ChatBoxoReturn, which receives the request before it completes.
 		StartCoroutine (ChatBoxoReturn (w));
 	}
+
+	IEnumerator ChatBoxoReturn(WWW w)
+	{
+		yield return w;
+		if (w.error == null)
+		{
+			items = w.text.Split(';');
+			GameObject[] names = { name1, name2, name3, name4, name5, name6, name7, name8, name9, name10 };
+			GameObject[][] rows = { chatbox1, chatbox2, chatbox3, chatbox4, chatbox5, chatbox6, chatbox7, chatbox8, chatbox9, chatbox10 };
+			int count = int.Parse(GetDataValue(items[0], "count : "));
+			for (int i = 1; i <= 10; i++)
+			{
+				bool shown = i <= count;
+				names[i - 1].GetComponent<Text>().text = shown ? GetDataValue(items[0], "team" + i + " : ") : string.Empty;
+				rows[i - 1][0].GetComponent<RawImage>().texture = shown ? img[int.Parse(GetDataValue(items[0], "logo" + i + " : "))] : null;
+				rows[i - 1][1].GetComponent<Text>().text = shown ? GetDataValue(items[0], "text" + i + " : ") : string.Empty;
+				rows[i - 1][4].GetComponent<Text>().text = shown ? GetDataValue(items[0], "userid" + i + " : ") : string.Empty;
+			}
+			ChatScroll.SetActive(true);
+			ChatBoxLoading.SetActive(false);
+		}
+	}
 	#endregion
 }

@@ -558,4 +558,10 @@ public partial class Training : MonoBehaviour
 		StartCoroutine (PlayerInformationReturn (w));
 	}
 
+	string GetDataValue(string data, string index)
+	{
+		string value = data.Substring(data.IndexOf(index) + index.Length);
+		if (value.Contains("|")) value = value.Remove(value.IndexOf("|"));
+		return value;
+	}
 }

@@ -1,0 +1,183 @@
+// The host's part of Unity: loads scenes, runs the frames and delivers the player's taps, clicks and typing.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+	public class Session : IDisposable
+	{
+		public readonly GameServer.Server Server;
+		public readonly string ServerUrl;
+
+		// Plays against the server GAME_SERVER_URL names, else against a server stand-in of its own.
+		public Session() : this(Environment.GetEnvironmentVariable("GAME_SERVER_URL")) { }
+		public Session(string serverUrl)
+		{
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+			if (string.IsNullOrEmpty(serverUrl))
+			{
+				Server = new GameServer.Server();
+				Server.Start();
+				serverUrl = Server.Url;
+			}
+			ServerUrl = serverUrl;
+			Environment.SetEnvironmentVariable("GAME_SERVER_URL", serverUrl);
+			Engine.Reset();
+			Engine.SceneBuilder = Scenes.Build;
+		}
+
+		public void Dispose() { if (Server != null) Server.Dispose(); }
+
+		// ---- what a player does ----
+		public void Load(string scene) { Engine.LoadNow(scene); Wait(1); }
+		public void Boot() { Load(Scenes.First); }
+		public void Wait(float seconds) { Engine.Run(seconds); }
+
+		public void Tap(string name)
+		{
+			GameObject g = Engine.Find(name) ?? Engine.FindAny(name);
+			if (g == null) { g = new GameObject(name); Engine.Record("(no object " + name + " in the scene: a blank one is tapped)"); }
+			Engine.Tap(g);
+			Wait(1);
+		}
+
+		public void Click(string scriptDotMethod)
+		{
+			string[] parts = scriptDotMethod.Split('.');
+			MonoBehaviour target = Engine.Objects.Where(g => g.activeInHierarchy)
+				.SelectMany(g => g.GetComponents<MonoBehaviour>())
+				.FirstOrDefault(m => m.GetType().Name == parts[0]);
+			if (target == null) { Engine.Record("no active " + parts[0]); return; }
+			MethodInfo mi = target.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public, null, System.Type.EmptyTypes, null);
+			if (mi == null) { Engine.Record("no method " + scriptDotMethod); return; }
+			try { mi.Invoke(target, null); }
+			catch (TargetInvocationException e) { Engine.Record("exception: " + e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
+			Wait(1);
+		}
+
+		public void Type(string name, string text)
+		{
+			GameObject g = Engine.Find(name) ?? Engine.FindAny(name);
+			if (g == null) { Engine.Record("no object " + name); return; }
+			g.GetComponent<InputField>().text = text;
+			g.GetComponent<Text>().text = text;
+			Engine.Frame();
+		}
+
+		public void Gui(float x, float y) { Engine.Click(x, y); Wait(1); }
+
+		// ---- what a player sees ----
+		public GameObject Obj(string name) { return Engine.Find(name) ?? Engine.FindAny(name); }
+		public bool Active(string name) { GameObject g = Engine.FindAny(name); return g != null && g.activeInHierarchy; }
+		public string Text(string name)
+		{
+			GameObject g = Obj(name);
+			return g == null ? null : TextOf(g);
+		}
+		public string Scene { get { return Engine.SceneName; } }
+		public string Output { get { return string.Join("\n", Engine.Output); } }
+
+		static string TextOf(GameObject g)
+		{
+			foreach (TextMesh t in g.GetComponents<TextMesh>()) return t.text;
+			foreach (Text t in g.GetComponents<Text>()) return t.text;
+			foreach (InputField t in g.GetComponents<InputField>()) return t.text;
+			return null;
+		}
+
+		Dictionary<GameObject, Tuple<bool, string>> Snapshot()
+		{
+			Dictionary<GameObject, Tuple<bool, string>> s = new Dictionary<GameObject, Tuple<bool, string>>();
+			foreach (GameObject g in Engine.Objects) s[g] = Tuple.Create(g.activeInHierarchy, TextOf(g));
+			return s;
+		}
+
+		// Runs one typed command and tells what changed.
+		public string Command(string line)
+		{
+			List<string> words = Split(line);
+			if (words.Count == 0) return "";
+			int outputAt = Engine.Output.Count;
+			string scene = Engine.SceneName;
+			List<string> gui = Engine.GuiTexts;
+			Dictionary<GameObject, Tuple<bool, string>> before = Snapshot();
+			StringBuilder sb = new StringBuilder();
+			string arg = words.Count > 1 ? words[1] : "";
+			switch (words[0])
+			{
+				case "load": Load(arg); break;
+				case "tap": Tap(string.Join(" ", words.Skip(1))); break;
+				case "click": Click(arg); break;
+				case "type": Type(arg, words.Count > 2 ? string.Join(" ", words.Skip(2)) : ""); break;
+				case "gui": Gui(float.Parse(arg), float.Parse(words[2])); break;
+				case "pick": Pick(arg); break;
+				case "wait": Wait(words.Count > 1 ? float.Parse(arg) : 1); break;
+				case "show": return Show();
+				case "prefs": return Prefs(words.Skip(1).ToList());
+				default: return "commands: load <scene> | tap <object> | click <Script>.<Method> | type <object> <text> | gui <x> <y> | pick <file> | wait <seconds> | show | prefs [key...] | quit";
+			}
+			foreach (string o in Engine.Output.Skip(outputAt)) sb.AppendLine(o);
+			bool newScene = Engine.SceneName != scene || Engine.Output.Skip(outputAt).Any(o => o.StartsWith("scene: "));
+			foreach (GameObject g in Engine.Objects)
+			{
+				bool on = g.activeInHierarchy;
+				string text = TextOf(g);
+				Tuple<bool, string> was;
+				if (!newScene && before.TryGetValue(g, out was))
+				{
+					if (was.Item1 != on) sb.AppendLine((on ? "on:  " : "off: ") + g.name);
+					if (on && text != was.Item2) sb.AppendLine("  " + g.name + " = " + text);
+				}
+				else if (on && !string.IsNullOrEmpty(text)) sb.AppendLine("  " + g.name + " = " + text);
+			}
+			if (!Engine.GuiTexts.SequenceEqual(gui) && Engine.GuiTexts.Count > 0) sb.AppendLine("gui: " + string.Join(" | ", Engine.GuiTexts));
+			return sb.ToString();
+		}
+
+		public string Show()
+		{
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("scene: " + Engine.SceneName);
+			foreach (GameObject g in Engine.Objects.Where(g => g.activeInHierarchy))
+			{
+				string text = TextOf(g);
+				if (!string.IsNullOrEmpty(text)) sb.AppendLine("  " + g.name + " = " + text);
+			}
+			if (Engine.GuiTexts.Count > 0) sb.AppendLine("gui: " + string.Join(" | ", Engine.GuiTexts));
+			return sb.ToString();
+		}
+
+		public string Prefs(List<string> keys)
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (KeyValuePair<string, object> kv in PlayerPrefs.All.OrderBy(k => k.Key))
+				if (keys.Count == 0 || keys.Contains(kv.Key)) sb.AppendLine(kv.Key + " = " + kv.Value);
+			return sb.ToString();
+		}
+
+		public void Pick(string file) { Engine.Record("the picker is not open"); }
+
+		static List<string> Split(string line)
+		{
+			List<string> words = new List<string>();
+			StringBuilder cur = null;
+			bool quoted = false;
+			foreach (char c in line.Trim())
+			{
+				if (c == '"') { quoted = !quoted; if (cur == null) cur = new StringBuilder(); continue; }
+				if (char.IsWhiteSpace(c) && !quoted) { if (cur != null) { words.Add(cur.ToString()); cur = null; } continue; }
+				if (cur == null) cur = new StringBuilder();
+				cur.Append(c);
+			}
+			if (cur != null) words.Add(cur.ToString());
+			return words;
+		}
+	}
+}
