@@ -15,7 +15,7 @@ namespace GameServer
 			if (a == null || a.Password != f["password"]) return Sentinels.Wrong;
 			Team t = State.TeamOf(a);
 			DateTime now = DateTime.UtcNow;
-			return new Rec().Add("award", 0).Add("version", Sentinels.Version).Add("cover", a.Cover)
+			return new Rec().Add("award", 0).Add("version", State.Version).Add("cover", a.Cover)
 				.Add("lvl", a.Wins.Count).Add("lvl1", a.WinsSince(now.AddDays(-1))).Add("lvl2", a.WinsSince(now.AddDays(-7)))
 				.Add("lvl3", a.WinsSince(now.AddDays(-30))).Add("gold", a.Gold).Add("LeagueLvl", t == null ? 1 : t.LeagueLevel)
 				.Add("LeagueReset", 0).Add("LeagueAwardGold", 0).Add("TopAwardGold", 0).Add("ok", 1)
@@ -143,7 +143,7 @@ namespace GameServer
 				.Add("stadiumchaman", t.Chaman).Add("stadiumnoorafkan", t.Noor).Add("stadiumsandal", t.Sandal)
 				.Add("matchestype", 1).Add("weatherid", t.NextMatchId % 3 + 1).Add("matchid", t.NextMatchId)
 				.Add("stadium", Math.Min(t.StadiumLevel, 5)).Add("teamaLogo", t.Logo).Add("teambLogo", opp.Logo);
-			r.Add("Plus", 0).Add("version", Sentinels.Version).Add("teamid", t.TeamId).Add("teama", t.Name).Add("teamb", opp.Name)
+			r.Add("Plus", 0).Add("version", State.Version).Add("teamid", t.TeamId).Add("teama", t.Name).Add("teamb", opp.Name)
 				.Add("startdate", State.NextMatchSeconds).Add("Name", t.Name).Add("score", t.Score).Add("rank", State.Rank(t))
 				.Add("Update", 0).Add("NewLeague", 0).Add("gold", a.Gold);
 			return r.ToString();
