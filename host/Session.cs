@@ -123,7 +123,12 @@ namespace Host
 				case "prefs": return Prefs(words.Skip(1).ToList());
 				default: return "commands: load <scene> | tap <object> | click <Script>.<Method> | type <object> <text> | gui <x> <y> | pick <file> | wait <seconds> | show | prefs [key...] | quit";
 			}
-			foreach (string o in Engine.Output.Skip(outputAt)) sb.AppendLine(o);
+			List<string> lines = Engine.Output.Skip(outputAt).ToList();
+			for (int i = 0, n; i < lines.Count; i += n)
+			{
+				for (n = 1; i + n < lines.Count && lines[i + n] == lines[i]; n++) { }
+				sb.AppendLine(n == 1 ? lines[i] : lines[i] + " (x" + n + ")");
+			}
 			bool newScene = Engine.SceneName != scene || Engine.Output.Skip(outputAt).Any(o => o.StartsWith("scene: "));
 			foreach (GameObject g in Engine.Objects)
 			{

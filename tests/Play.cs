@@ -19,6 +19,25 @@ namespace Tests
 			lock (S.Server.Received) return S.Server.Received.Count(r => r.ContainsKey("type") && r["type"] == type);
 		}
 
+		// A player who registered and named the team earlier opens the menu, which logs in by itself.
+		protected GameServer.Team LogInMenu(string email = "ali", string pass = "1234", string team = "Lions")
+		{
+			GameServer.Team t;
+			lock (S.Server.State)
+			{
+				GameServer.Account a = S.Server.State.FindAccount(email) ?? S.Server.State.CreateAccount(email, pass);
+				t = S.Server.State.TeamOf(a) ?? S.Server.State.CreateTeam(a, team);
+			}
+			UnityEngine.PlayerPrefs.SetInt("Login", 1);
+			UnityEngine.PlayerPrefs.SetInt("InsertUser", 1);
+			UnityEngine.PlayerPrefs.SetInt("teaminsert", 1);
+			UnityEngine.PlayerPrefs.SetString("email", email);
+			UnityEngine.PlayerPrefs.SetString("password", pass);
+			S.Load("Menu-c#");
+			S.Wait(3);
+			return t;
+		}
+
 		// Registers an account through the registration screen, as a first-time player does.
 		protected void Register(string user, string pass)
 		{

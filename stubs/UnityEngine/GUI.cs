@@ -41,7 +41,9 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		public static GUISkin skin;
+		static readonly GUISkin defaultSkin = new GUISkin();
+		static GUISkin current;
+		public static GUISkin skin { get { return current ?? defaultSkin; } set { current = value; } }
 		public static int depth;
 		public static Color color = Color.white;
 		public static bool enabled = true;
