@@ -59,7 +59,7 @@ public partial class MenuController : MonoBehaviour
 		}
 		BtnImg.GetComponent<MeshRenderer>().material.mainTexture = img[PlayerPrefs.GetInt("img")];
 
-		if(PlayerPrefs.GetInt("Hight") == 0 || PlayerPrefs.GetInt("width") == 0)
+		if(PlayerPrefs.GetInt("Hight") == 0 || PlayerPrefs.GetInt("Width") == 0)
 		{
 			PlayerPrefs.SetInt("Hight",Screen.height);
 			PlayerPrefs.SetInt("Width",Screen.width);
@@ -241,7 +241,7 @@ public void exitreg () {
 		{
 			if(w.text == "changeok!")
 			{
-				PlayerPrefs.SetString("howpass",changepasstext.GetComponent<Text>().text);
+				PlayerPrefs.SetString("password",changepasstext.GetComponent<Text>().text);
 				Changerpassloading.SetActive(false);
 				Changerpasscanvas.SetActive(true);
 				errorChangepas.GetComponent<Text>().text = "!¢Î¼¶ q¶n oÃÃ™U";
