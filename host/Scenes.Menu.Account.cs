@@ -19,6 +19,8 @@ namespace Host
 			b.Inactive("ChatOne", "ChatTwo", "FriendllyPopUp", "PopUpSpin", "UpGameBox", "PopUpUpdate", "PopUpNewLeague",
 				"lastmatchactive", "lastmatchfalse", "inleague", "notleague", "AnalyseTeam1", "AnalyseTeam2", "RoohiePlus", "ConnectionError");
 			b.Obj("UpdateBTN", true, null, b.Obj("UpGameBox"));
+			b.Obj("ImageExitSpin", true, null, b.Obj("PopUpSpin"));
+			b.Obj("ImageExitNewLeague", true, null, b.Obj("PopUpNewLeague"));
 
 			// Pop-ups of the main page, each with its close button inside.
 			b.Obj("QuestionExit", true, null, b.Obj("QuestionBox", false));

@@ -127,6 +127,8 @@ namespace Tests
 			Assert.True(S.Active("FriendllyPopUp"));
 			Assert.Equal("Tigers", S.Text("FriendllyName"));
 			Assert.True(S.Active("PopUpSpin"));
+			S.Tap("ImageExitSpin");
+			Assert.False(S.Active("PopUpSpin"));
 			Assert.Equal(-35f, S.Obj("camera").transform.position.z);
 		}
 
