@@ -18,6 +18,11 @@ namespace Host
 	{
 		public const int ArraySize = 64;
 		readonly List<GameObject> prefabs = new List<GameObject>();
+		readonly Dictionary<string, string> binds = new Dictionary<string, string>();
+
+		// A field bound to the object or art of another name: one object the scripts know under two
+		// names, or art whose name the scripts read as data.
+		public void Bind(string field, string name) { binds[field] = name; }
 
 		// A scene object of that name (made if missing).
 		public GameObject Obj(string name, bool active = true, string tag = null, GameObject parent = null)
@@ -80,6 +85,7 @@ namespace Host
 
 		object Value(Type type, string name)
 		{
+			if (binds.ContainsKey(name)) name = binds[name];
 			if (type == typeof(string)) return "";
 			if (type == typeof(GUIStyle)) return new GUIStyle();
 			if (type.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(type.GetElementType()))

@@ -1512,7 +1512,7 @@ private IEnumerator tapManager()
 						// Closing a profile opened from the tournament or the top list tells the
 						// list to reload by setting page, rechecktop and nitro. A profile opened
 						// from elsewhere sets none of these.
-						if (PlayerPrefs.GetInt("pageo") == 13000) {
+						if (PlayerPrefs.GetInt("pageo") == 1300) {
 						backtomenubuttonTop.SetActive (true);
 						PlayerPrefs.SetInt ("page", 1300);
 						PlayerPrefs.SetInt ("rechecktop", 1);
