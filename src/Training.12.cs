@@ -79,6 +79,10 @@ public partial class Training : MonoBehaviour
 				who[2].GetComponent<TextMesh>().text = ExchacngePlayerNumberTwo;
 				player30[11].GetComponent<Text> ().text = PlayerPrefs.GetString ("ExchacngePlayerIdOne");
 				who[4].GetComponent<TextMesh>().text = ExchangePlayerIdTwo;
+				if(who[6].activeSelf==true)
+				{player30[1].SetActive(true);}else{player30[1].SetActive(false);}
+				if(ExchangePlayerYellowTwo==true)
+				{who[6].SetActive(true);}else{who[6].SetActive(false);}
 
 				if(PlayerPrefs.GetInt ("ExchacngePlayerCaptainOne") == 1){
 					player30[4].SetActive(true);

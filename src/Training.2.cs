@@ -148,8 +148,6 @@ public partial class Training : MonoBehaviour {
 				ExchangePlayerIdTwo = player1[11].GetComponent<Text> ().text;
 				ExchangePlayerYellowTwo = player1[1].activeSelf;
 				
-				player1[1].GetComponent<Text> ().text = PlayerPrefs.GetString("ExchacngePlayerIdOne");
-				
 				if (player1[4].activeSelf) {
 					ExchangePlayerCaptainTwo = 1;
 				} else {

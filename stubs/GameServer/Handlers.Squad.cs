@@ -72,7 +72,8 @@ namespace GameServer
 			Player p = State.PlayerById(f["playerId"]);
 			var r = new Rec().Add("price", p == null ? 0 : p.SalePrice > 0 ? p.SalePrice : p.Value).Add("age", p == null ? 0 : p.Age)
 				.Add("power", p == null ? 0 : p.Power).Add("cost", p == null ? 0 : p.Wage);
-			for (int k = 0; k < 10; k++) r.Add("Information" + (k + 1), p == null ? 0 : p.Skills[k]);
+			// An injured player's bars read full: the client prices that at 3000 and will not train him (Tr:278).
+			for (int k = 0; k < 10; k++) r.Add("Information" + (k + 1), p == null ? 0 : p.Injury != 0 ? 100 : p.Skills[k]);
 			return r.ToString();
 		}
 
