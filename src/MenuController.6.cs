@@ -97,6 +97,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
 		WWW w = new WWW("http://game-server.example/signin.php", form);
+		StartCoroutine(cellplayerReturn(w));
 		
 		TarkibLoading.SetActive(true);
 		TarkibPopUP.SetActive(true);

@@ -419,7 +419,7 @@ public class TopGui : MonoBehaviour
    
     // The screen size is stored only when a stored value is 0, so the first stored size is reused
     // on later runs.
-    if(PlayerPrefs.GetInt("Hight") == 0 || PlayerPrefs.GetInt("width") == 0)
+    if(PlayerPrefs.GetInt("Hight") == 0 || PlayerPrefs.GetInt("Width") == 0)
 		{
 			 PlayerPrefs.SetInt("Hight", Screen.height);
 			 PlayerPrefs.SetInt("Width", Screen.width);

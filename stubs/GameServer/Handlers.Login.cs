@@ -143,7 +143,7 @@ namespace GameServer
 				.Add("stadiumchaman", t.Chaman).Add("stadiumnoorafkan", t.Noor).Add("stadiumsandal", t.Sandal)
 				.Add("matchestype", 1).Add("weatherid", t.NextMatchId % 3 + 1).Add("matchid", t.NextMatchId)
 				.Add("stadium", Math.Min(t.StadiumLevel, 5)).Add("teamaLogo", t.Logo).Add("teambLogo", opp.Logo);
-			r.Add("Plus", 0).Add("version", State.Version).Add("teamid", t.TeamId).Add("teama", t.Name).Add("teamb", opp.Name)
+			r.Add("Plus", a.Plus).Add("version", State.Version).Add("teamid", t.TeamId).Add("teama", t.Name).Add("teamb", opp.Name)
 				.Add("startdate", State.NextMatchSeconds).Add("Name", t.Name).Add("score", t.Score).Add("rank", State.Rank(t))
 				.Add("Update", 0).Add("NewLeague", 0).Add("gold", a.Gold);
 			return r.ToString();

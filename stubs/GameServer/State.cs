@@ -24,6 +24,7 @@ namespace GameServer
 		public int ChatSeen;                   // last chat Seq shown by ChatBox
 		public string LeagueTime = "";         // last LeagueWiner time
 		public DateTime RewardDay;             // day of the last daily spin offer
+		public int Plus;                       // days left of the special account (LoGUser Plus)
 
 		public int WinsSince(DateTime t) { return Wins.Count(w => w >= t); }
 	}
