@@ -25,6 +25,17 @@ namespace Tests
 			lock (S.Server.Received) return S.Server.Received.Last(r => r.ContainsKey("type") && r["type"] == type);
 		}
 
+		// The player, with `plus` days of the special account, logs in to the menu.
+		Team LogInMenu(int plus)
+		{
+			lock (S.Server.State)
+			{
+				Account a = S.Server.State.FindAccount("ali") ?? S.Server.State.CreateAccount("ali", "1234");
+				a.Plus = plus;
+			}
+			return LogInMenu();
+		}
+
 		// The line-up view shows the picked player's age and power, and the list tap stores its id
 		// (the squad views are another part of the menu).
 		Player PickOwnPlayer(Team t)
@@ -70,17 +81,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Chat_sends_no_empty_line_and_its_close_steps_back_one_view()
+		{
+			LogInMenu();
+			Other("hello");
+			S.Tap("Chat");
+			S.Click("MenuController.SendChat");
+			Assert.Equal(0, Sent("ChatSend"));
+
+			S.Click("MenuController.Replay1");
+			S.Tap("ImageExitChatP");
+			Assert.False(S.Active("ChatReplay"));
+			Assert.True(S.Active("ChatScroll"));
+			S.Tap("ImageExitChatP");
+			Assert.False(S.Active("ChatBox"));
+		}
+
+		[Fact]
 		public void Sale_in_the_price_band_puts_the_player_on_the_market_and_release_drops_one()
 		{
-			Team t;
-			lock (S.Server.State)
-			{
-				Account a = S.Server.State.CreateAccount("ali", "1234");
-				a.Plus = 30;   // the special account, which opens the sale
-				t = S.Server.State.CreateTeam(a, "Lions");
-			}
-			LogInMenu();
-			Player p = PickOwnPlayer(t);
+			Player p = PickOwnPlayer(LogInMenu(plus: 30));
 			S.Tap("PlayerCell");
 			int min = int.Parse(S.Obj("MinPrice").GetComponent<TextMesh>().text);
 			S.Type("InputPrice", (min + 1).ToString());
@@ -95,6 +115,28 @@ namespace Tests
 			Assert.False(S.Server.State.Players.ContainsKey(p.Id));
 			Assert.False(S.Active("PlayerExitTeamPopUP"));
 			Assert.True(S.Active("TarkibGnu"));
+		}
+
+		[Fact]
+		public void Sale_needs_the_special_account_and_a_price_strictly_inside_the_band()
+		{
+			Player p = PickOwnPlayer(LogInMenu());
+			S.Tap("PlayerCell");
+			Assert.False(S.Active("PlayerCellBox"));
+			Assert.Equal("ثبت آگهی", S.Obj("cellbutton").GetComponent<TextMesh>().text);
+
+			p = PickOwnPlayer(LogInMenu(plus: 30));
+			S.Tap("PlayerCell");
+			Assert.True(S.Active("PlayerCellBox"));
+			foreach (string price in new[] { "", S.Obj("MinPrice").GetComponent<TextMesh>().text, S.Obj("MaxPrice").GetComponent<TextMesh>().text })
+			{
+				S.Type("InputPrice", price);
+				S.Tap("TrueCellReguest");
+				Assert.True(S.Active("ErrorPlayerPrice"));
+				Assert.True(S.Active("PlayerCellBox"));
+			}
+			Assert.Equal(0, Sent("CellPlayer"));
+			Assert.Equal(0, p.SalePrice);
 		}
 
 		[Fact]
@@ -129,7 +171,13 @@ namespace Tests
 
 			S.Tap("ImageExitProfile");
 			Assert.Contains(Engine.GuiTexts, g => g.StartsWith(System.Collections.Fa.faConvert("عقاب") + " : 2"));
+			S.Tap("Status_TopMe");
+			Assert.Equal("2", Last("TopLeague")["TopType"]);
+			Assert.Equal("1", Last("TopLeague")["rank"]);
+			S.Tap("Status_TopAll");
+			Assert.Equal("1", Last("TopLeague")["TopType"]);
 			S.Tap("Status_Tournoment");
+			Assert.Equal("0", Last("TopLeague")["TopType"]);
 			Assert.Equal("Lions : 1", Engine.GuiTexts[Engine.GuiTexts.Count - 2]);
 		}
 	}
