@@ -52,7 +52,7 @@ SettingName.GetComponent<TextMesh>().text = Fa.faConvert(w.text);
 		StartCoroutine(checkfriendly());
 }
 	public void Truebtn(){
-if(PlayerPrefs.GetInt("gold") >= 10){
+if(PlayerPrefs.GetInt("GOLD") >= 10){
 PlayerPrefs.SetString("playerFname", userer);
 PlayerPrefs.SetInt("gamefriendly",1);
 PlayerPrefs.SetInt("Gamer",2);
@@ -131,13 +131,13 @@ StartCoroutine(checkfriendly());
 			if(PlayerPrefs.GetInt("PlayerNum") == 1){
 				name = PlayerPrefs.GetString("name2");
 				cup = PlayerPrefs.GetInt("P2_Cup");
-				Cup.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
+				Cup.GetComponent<TextMesh>().text = cup.ToString();
 				Name.GetComponent<TextMesh>().text = Fa.faConvert(name);
 				
 			}else{
 				name = PlayerPrefs.GetString("name");
 				cup = PlayerPrefs.GetInt("P1_Cup");
-				Cup.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
+				Cup.GetComponent<TextMesh>().text = cup.ToString();
 				Name.GetComponent<TextMesh>().text = Fa.faConvert(name);
 			}
 		}

@@ -75,6 +75,7 @@ public class TimeDowner : MonoBehaviour {
                         PlayerPrefs.SetInt("GOLD", gold);
 
                         PlayerPrefs.SetInt("NumTable", Random.Range(1, 70));
+                        PlayerPrefs.SetInt("GameMode", 3);
                         SceneManager.LoadScene("Game-c#");
                     }
                     else {
