@@ -14,11 +14,11 @@ namespace Host
 		}
 
 		// The puzzle's board layout: row objects at these y, tiles at these x (TableManagment's marker table).
-		public static readonly int[] BoardRows = { 11, 7, 4, 0, -4 };
-		public static readonly int[] BoardColumns = { -13, -10, -6, -2, 2, 5, 9 };
+		static readonly int[] BoardRows = { 11, 7, 4, 0, -4 };
+		static readonly int[] BoardColumns = { -13, -10, -6, -2, 2, 5, 9 };
 
 		// Tile n wants material "m<n>" (its tag); neighbours 1-2, 3-4 ... 33-34 start with each other's, tile 35 starts in place.
-		public static int StartMaterial(int n) { return n == 35 ? 35 : n % 2 == 1 ? n + 1 : n - 1; }
+		static int StartMaterial(int n) { return n == 35 ? 35 : n % 2 == 1 ? n + 1 : n - 1; }
 
 		[Scene("Game-c#")]
 		static void Game(SceneBuilder b)

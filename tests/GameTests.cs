@@ -34,6 +34,15 @@ namespace Tests
 			return Post("inupG", "user", user, "cup", "4", "hash", "777", "NumTable", "12", "Cover", "0", "friendly", friendly, "otheruser", other);
 		}
 
+		// ali, with 50 gold, joins the online game bob waits in (board 12) and plays it.
+		void JoinBobsGame()
+		{
+			Wait("bob");
+			Player("ali", 50, 2);
+			S.Load("WaitForOnline-c#");
+			S.Wait(1);
+		}
+
 		// Each pair of neighbouring tiles holds the other's material: swapping every pair solves the board.
 		void Solve(int from = 1)
 		{
@@ -64,10 +73,7 @@ namespace Tests
 		[Fact]
 		public void Second_player_joins_the_waiting_game_and_takes_its_board()
 		{
-			Wait("bob");
-			Player("ali", 50, 2);
-			S.Load("WaitForOnline-c#");
-			S.Wait(1);
+			JoinBobsGame();
 			Assert.Equal("Game-c#", S.Scene);
 			Assert.Equal(2, PlayerPrefs.GetInt("PlayerNum"));
 			Assert.Equal(40, PlayerPrefs.GetInt("GOLD"));
@@ -159,10 +165,7 @@ namespace Tests
 		[Fact]
 		public void Faster_player_wins_20_gold_and_a_cup_and_the_slower_sees_the_winning_time()
 		{
-			Wait("bob");
-			Player("ali", 50, 2);
-			S.Load("WaitForOnline-c#");
-			S.Wait(1);
+			JoinBobsGame();
 			Solve();
 			Assert.Equal(1, Sent("HowWiner"));
 			Assert.True(S.Active("WinnerBox"));
@@ -176,10 +179,7 @@ namespace Tests
 		[Fact]
 		public void Slower_player_sees_the_loser_box_and_a_league_game_reports_its_time()
 		{
-			Wait("bob");
-			Player("ali", 50, 2);
-			S.Load("WaitForOnline-c#");
-			S.Wait(1);
+			JoinBobsGame();
 			Post("HowWiner", "user", "bob", "hash", "777", "timeo", "00:00:30");
 			Solve();
 			Assert.True(S.Active("LoserBox"));
