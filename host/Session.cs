@@ -167,7 +167,12 @@ namespace Host
 			return sb.ToString();
 		}
 
-		public void Pick(string file) { Engine.Record("the picker is not open"); }
+		// The phone's image picker, if the game opened it, hands back this picture file ("" = cancelled).
+		public void Pick(string file)
+		{
+			if (!ImagePicker.Complete(file)) Engine.Record("the picker is not open");
+			Wait(1);
+		}
 
 		static List<string> Split(string line)
 		{

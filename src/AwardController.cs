@@ -39,7 +39,7 @@ public class AwardController : MonoBehaviour {
 	void Start () {
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
-		playerMoney.GetComponent<TextMesh>().text = PlayerPrefs.GetInt ("gold").ToString ();// Player's Money
+		playerMoney.GetComponent<TextMesh>().text = PlayerPrefs.GetInt ("GOLD").ToString ();// Player's Money
 		playerWins.GetComponent<TextMesh>().text = PlayerPrefs.GetInt ("cup").ToString ();
 	}
 

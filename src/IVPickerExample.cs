@@ -154,9 +154,13 @@ void OnCancel()
 	Debug.Log( "Cancel by user" );
 	log += "\nCancel by user" ;
 }
+void OnPicked(Texture2D picked){ texture = picked; }
+void OnEnable(){ ImagePicker.OnPicked += OnPicked; ImagePicker.OnError += OnError; ImagePicker.OnCancel += OnCancel; }
+void OnDisable(){ ImagePicker.OnPicked -= OnPicked; ImagePicker.OnError -= OnError; ImagePicker.OnCancel -= OnCancel; }
 	public void OnBrowswe(){
 		GameObject Hami = Instantiate(BrowseOn) as GameObject;
 ro ++;
+	ImagePicker.Open();
 	}
 	void Start(){
 Screen.sleepTimeout = SleepTimeout.NeverSleep;

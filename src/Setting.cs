@@ -40,7 +40,7 @@ public class Setting : MonoBehaviour {
 		cupmonthly.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cupmonthly").ToString();
 		cupall.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
 		PlayerPrefs.SetInt("backbuttom", 1);
-		vSliderValue = float.Parse(PlayerPrefs.GetString("volume"));
+		if(PlayerPrefs.HasKey("volume")) vSliderValue = float.Parse(PlayerPrefs.GetString("volume"));
 		if(PlayerPrefs.GetInt("arrowplus") == 1){
 			imglong.SetActive(true);
 			imglitle.SetActive(false);

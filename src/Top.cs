@@ -68,7 +68,7 @@ public class Top : MonoBehaviour
 	static Dictionary<string, int> gc;
 
 	void Start ()
-	{	playerMoney.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("gold").ToString();
+	{	playerMoney.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("GOLD").ToString();
 		playerWins.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
 	}
 	void Awake(){
