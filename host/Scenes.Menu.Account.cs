@@ -8,7 +8,7 @@ namespace Host
 		static partial void MenuAccount(SceneBuilder b)
 		{
 			// The main camera is the object MenuController moves as `camera`.
-			b.Obj("Main Camera").name = "camera";
+			b.Bind("camera", "Main Camera");
 
 			// The account boxes: Start opens the register box, the team-naming panel or the auto-login.
 			b.Inactive("RegBox", "LoginBox", "SelectTeamName", "LoadingReg", "GameRegisterLabe", "TrumpRun");
@@ -17,7 +17,7 @@ namespace Host
 
 			// What the log-in answer opens or fills.
 			b.Inactive("ChatOne", "ChatTwo", "FriendllyPopUp", "PopUpSpin", "UpGameBox", "PopUpUpdate", "PopUpNewLeague",
-				"lastmatchactive", "lastmatchfalse", "inleague", "notleague", "AnalyseTeam1", "AnalyseTeam2", "RoohiePlus", "ConnectionError");
+				"lastmatchactive", "lastmatchfalse", "inleague", "notleague", "AnalyseTeam1", "AnalyseTeam2", "ConnectionError");
 			b.Obj("UpdateBTN", true, null, b.Obj("UpGameBox"));
 			b.Obj("ImageExitSpin", true, null, b.Obj("PopUpSpin"));
 			b.Obj("ImageExitNewLeague", true, null, b.Obj("PopUpNewLeague"));

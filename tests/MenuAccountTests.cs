@@ -129,7 +129,7 @@ namespace Tests
 			Assert.True(S.Active("PopUpSpin"));
 			S.Tap("ImageExitSpin");
 			Assert.False(S.Active("PopUpSpin"));
-			Assert.Equal(-35f, S.Obj("camera").transform.position.z);
+			Assert.Equal(-35f, S.Obj("Main Camera").transform.position.z);
 		}
 
 		[Fact]
@@ -243,13 +243,13 @@ namespace Tests
 			}
 
 			S.Tap("leagueicon");
-			Assert.Equal(-25f, S.Obj("camera").transform.position.x);
+			Assert.Equal(-25f, S.Obj("Main Camera").transform.position.x);
 			S.Tap("Btn-Games-Back");
-			Assert.Equal(0f, S.Obj("camera").transform.position.x);
+			Assert.Equal(0f, S.Obj("Main Camera").transform.position.x);
 			S.Tap("GoldPage");
-			Assert.Equal(25f, S.Obj("camera").transform.position.x);
+			Assert.Equal(25f, S.Obj("Main Camera").transform.position.x);
 			S.Tap("ButtonBackToMenue");
-			Assert.Equal(0f, S.Obj("camera").transform.position.x);
+			Assert.Equal(0f, S.Obj("Main Camera").transform.position.x);
 			Assert.False(S.Active("backtomenubutton"));
 		}
 
