@@ -56,7 +56,7 @@ namespace Host
 			board.SetActive(false);
 		}
 
-		// The effects no scene of this part holds: Rotator, ScaleAnimator, Shaker on the camera, ConvertFa, and Cups (a Menu-c# script).
+		// The effects no scene of this part holds: Rotator, ScaleAnimator, Shaker on the camera and ConvertFa.
 		[Scene("Effects")]
 		static void Effects(SceneBuilder b)
 		{
@@ -64,8 +64,6 @@ namespace Host
 			b.Script<ScaleAnimator>("ScaleAnimator");
 			b.Obj("Main Camera").AddComponent<Shaker>().camTransform = b.Obj("Main Camera").transform;
 			b.Script<ConvertFa>("ConvertFa");
-			b.Inactive("cupLoading");
-			b.Script<Cups>("Cups");
 		}
 	}
 }

@@ -28,6 +28,11 @@ namespace Host
 			Report r = b.Obj("Sc", false).AddComponent<Report>();
 			r.gametime = b.Obj("GameTimer");
 			r.StartGame = b.Obj("StartGamer");
+			// The report's header copies the last match's names and logos that the log-in fills.
+			b.Bind("TeamANamea", "team1name"); b.Bind("TeamBNamea", "team2name");
+			b.Bind("TeamALogoa", "team1logo"); b.Bind("TeamBLogoa", "team2logo");
+			// The rankings' loader is one object, named in two cases by MenuController and TopGui.
+			b.Bind("loadingTop", "LoadingTop");
 		}
 	}
 }

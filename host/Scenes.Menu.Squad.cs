@@ -32,6 +32,8 @@ namespace Host
 			c.Compositioned = b.Obj("TarkibNum");   // the formation dropdown's caption
 			c.CanTap = b.Obj("CanTap", false);
 
+			// The selected player's age and power, which the sale dialog prices from.
+			b.Bind("ageone", "PlayerAge"); b.Bind("powerone", "PlayerPower");
 			foreach (GameObject popUp in new[] { training, market, tarkib })
 			{
 				Training s = popUp.AddComponent<Training>();

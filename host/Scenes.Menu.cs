@@ -14,6 +14,7 @@ namespace Host
 			MenuSquad(b);
 			b.Script<MenuController>("MenuController");
 			b.Script<TopGui>("TopGui");
+			b.Script<Cups>("Cups");
 		}
 
 		// Each part of the menu adds the objects and scripts its jobs need.

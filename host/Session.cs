@@ -99,16 +99,35 @@ namespace Host
 			return s;
 		}
 
-		// Runs one typed command and tells what changed.
+		// Runs one typed command and tells what changed, frame by frame: log lines (a repeated one once,
+		// with its count), objects turned on or off, texts, and what OnGUI drew at the end.
 		public string Command(string line)
 		{
 			List<string> words = Split(line);
 			if (words.Count == 0) return "";
+			if (words[0] == "show") return Show();
+			if (words[0] == "prefs") return Prefs(words.Skip(1).ToList());
 			int outputAt = Engine.Output.Count;
-			string scene = Engine.SceneName;
 			List<string> gui = Engine.GuiTexts;
 			Dictionary<GameObject, Tuple<bool, string>> before = Snapshot();
+			List<Tuple<string, bool>> seen = new List<Tuple<string, bool>>();
+			Engine.FrameEnded = () => { outputAt = Changes(seen, outputAt, ref before); };
+			try { if (!Run(words)) return "commands: load <scene> | tap <object> | click <Script>.<Method> | type <object> <text> | gui <x> <y> | pick <file> | wait <seconds> | show | prefs [key...] | quit\n"; }
+			finally { Engine.FrameEnded = null; }
+			Changes(seen, outputAt, ref before);
 			StringBuilder sb = new StringBuilder();
+			foreach (Tuple<string, bool> s in seen)
+			{
+				if (!s.Item2) { sb.AppendLine(s.Item1); continue; }
+				int n = seen.Count(x => x.Item2 && x.Item1 == s.Item1);
+				if (seen.First(x => x.Item2 && x.Item1 == s.Item1) == s) sb.AppendLine(n == 1 ? s.Item1 : s.Item1 + " (x" + n + ")");
+			}
+			if (!Engine.GuiTexts.SequenceEqual(gui) && Engine.GuiTexts.Count > 0) sb.AppendLine("gui: " + string.Join(" | ", Engine.GuiTexts));
+			return sb.ToString();
+		}
+
+		bool Run(List<string> words)
+		{
 			string arg = words.Count > 1 ? words[1] : "";
 			switch (words[0])
 			{
@@ -119,17 +138,17 @@ namespace Host
 				case "gui": Gui(float.Parse(arg), float.Parse(words[2])); break;
 				case "pick": Pick(arg); break;
 				case "wait": Wait(words.Count > 1 ? float.Parse(arg) : 1); break;
-				case "show": return Show();
-				case "prefs": return Prefs(words.Skip(1).ToList());
-				default: return "commands: load <scene> | tap <object> | click <Script>.<Method> | type <object> <text> | gui <x> <y> | pick <file> | wait <seconds> | show | prefs [key...] | quit";
+				default: return false;
 			}
+			return true;
+		}
+
+		// Adds what the frames since the last look printed (true) and changed (false).
+		int Changes(List<Tuple<string, bool>> seen, int outputAt, ref Dictionary<GameObject, Tuple<bool, string>> before)
+		{
 			List<string> lines = Engine.Output.Skip(outputAt).ToList();
-			for (int i = 0, n; i < lines.Count; i += n)
-			{
-				for (n = 1; i + n < lines.Count && lines[i + n] == lines[i]; n++) { }
-				sb.AppendLine(n == 1 ? lines[i] : lines[i] + " (x" + n + ")");
-			}
-			bool newScene = Engine.SceneName != scene || Engine.Output.Skip(outputAt).Any(o => o.StartsWith("scene: "));
+			foreach (string l in lines) seen.Add(Tuple.Create(l, true));
+			bool newScene = lines.Any(o => o.StartsWith("scene: "));
 			foreach (GameObject g in Engine.Objects)
 			{
 				bool on = g.activeInHierarchy;
@@ -137,13 +156,13 @@ namespace Host
 				Tuple<bool, string> was;
 				if (!newScene && before.TryGetValue(g, out was))
 				{
-					if (was.Item1 != on) sb.AppendLine((on ? "on:  " : "off: ") + g.name);
-					if (on && text != was.Item2) sb.AppendLine("  " + g.name + " = " + text);
+					if (was.Item1 != on) seen.Add(Tuple.Create((on ? "on:  " : "off: ") + g.name, false));
+					if (on && (text ?? "") != (was.Item2 ?? "")) seen.Add(Tuple.Create("  " + g.name + " = " + text, false));
 				}
-				else if (on && !string.IsNullOrEmpty(text)) sb.AppendLine("  " + g.name + " = " + text);
+				else if (on && !string.IsNullOrEmpty(text)) seen.Add(Tuple.Create("  " + g.name + " = " + text, false));
 			}
-			if (!Engine.GuiTexts.SequenceEqual(gui) && Engine.GuiTexts.Count > 0) sb.AppendLine("gui: " + string.Join(" | ", Engine.GuiTexts));
-			return sb.ToString();
+			before = Snapshot();
+			return Engine.Output.Count;
 		}
 
 		public string Show()

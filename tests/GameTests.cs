@@ -251,8 +251,6 @@ namespace Tests
 			Assert.NotEqual(new Vector3(0, 0, -10), cam.position);
 			Vector3 turn = turner.rotation.eulerAngles, size = pulse.localScale, at = pulse.position;
 			Assert.True(size.x > 250);
-			Assert.False(S.Active("cupbox"));
-			Assert.True(S.Active("cupLoading"));
 
 			S.Type("OrginanText", "salam");
 			Assert.Equal(System.Collections.Fa.faConvert("salam"), S.Text("ReplaceFText"));
@@ -262,6 +260,10 @@ namespace Tests
 			Assert.Equal(new Vector3(0, 0, -10), cam.position);
 			S.Wait(5);
 			Assert.Null(S.Obj("ScaleAnimator"));
+
+			S.Load("Menu-c#");
+			Assert.False(S.Active("cupbox"));
+			Assert.True(S.Active("cupLoading"));
 		}
 	}
 }

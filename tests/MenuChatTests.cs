@@ -40,12 +40,10 @@ namespace Tests
 		// (the squad views are another part of the menu).
 		Player PickOwnPlayer(Team t)
 		{
-			Player p;
-			lock (S.Server.State) p = S.Server.State.Squad(t)[11];
-			S.Obj("PlayerAge").GetComponent<TextMesh>().text = p.Age.ToString();
-			S.Obj("PlayerPower").GetComponent<TextMesh>().text = p.Power.ToString();
-			PlayerPrefs.SetInt("PlayerActiveId", p.Id);
-			return p;
+			S.Tap("Information");
+			S.Wait(2);
+			S.Click("Training.Player1");
+			lock (S.Server.State) return S.Server.State.PlayerById(PlayerPrefs.GetInt("PlayerActiveId").ToString());
 		}
 
 		[Fact]

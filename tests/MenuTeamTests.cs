@@ -256,7 +256,9 @@ namespace Tests
 		{
 			Team lions = LogInMenu();
 			int third = lions.LineUp[2];
-			S.Obj("t3id").GetComponent<TextMesh>().text = third.ToString();
+			S.Tap("Information");
+			S.Wait(2);
+			Assert.Equal(third.ToString(), S.Text("t3id"));
 			S.Tap("CaptainChoise");
 			Assert.True(S.Active("CaptainChoiseBox"));
 			S.Tap(" T (3)");

@@ -19,6 +19,8 @@ namespace UnityEngine
 		// Texts that OnGUI drew in the last frame.
 		public static List<string> GuiTexts = new List<string>();
 		public static Action<string> SceneBuilder;
+		// Called after every frame (the host watches what changed).
+		public static Action FrameEnded;
 		public static string SceneName { get; private set; }
 		public static string PendingScene;
 		public static bool QuitRequested;
@@ -416,6 +418,7 @@ namespace UnityEngine
 			doomed.Clear();
 			Input.mouseUp = false; TapTarget = null; GuiClick = null; Input.touchList = new Touch[0];
 			if (PendingScene != null) LoadNow(PendingScene);
+			if (FrameEnded != null) FrameEnded();
 		}
 
 		internal static void GuiDrawn(string text) { if (!string.IsNullOrEmpty(text) && text.Trim().Length > 0) guiDrawing.Add(text); }
