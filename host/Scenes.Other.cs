@@ -19,7 +19,9 @@ namespace Host
 			PlainObjs(b, "Canvas", "Canvaser", "loading", "StatusER", "Btn-03");
 			for (int i = 1; i <= 5; i++) PlainObjs(b, "loadinger (" + i + ")", "Status1 (" + i + ")", "Del" + i);
 			b.Prefab("submiter", "Registered");
-			b.Inactive("truefriendly", "falsefriendly", "NotMony");
+			b.Inactive("truefriendly", "falsefriendly");
+			// The no-gold notice is found by name, so it stays active with its picture hidden.
+			b.Obj("NotMony").AddComponent<MeshRenderer>().enabled = false;
 			GameObject invite = b.Obj("ClickFriends", false), card = b.Obj("setting", false);
 			b.Obj("TrueGame", true, null, invite);
 			b.Obj("FalseGame", true, null, invite);

@@ -252,8 +252,8 @@ namespace Tests
 			Vector3 turn = turner.rotation.eulerAngles, size = pulse.localScale, at = pulse.position;
 			Assert.True(size.x > 250);
 
-			S.Type("OrginanText", "salam");
-			Assert.Equal(System.Collections.Fa.faConvert("salam"), S.Text("ReplaceFText"));
+			S.Type("OrginanText", "\u0633\u0644\u0627\u0645");
+			Assert.Equal("\uFEE1\uFEFC\uFEB3", S.Text("ReplaceFText"));
 			Assert.NotEqual(turn, turner.rotation.eulerAngles);
 			Assert.True(pulse.localScale.x < size.x && pulse.position.y > at.y);
 			S.Wait(1);

@@ -161,6 +161,11 @@ namespace Tests
 			S.Tap("StatusER");
 			S.Wait(10);
 			Assert.True(S.Active("ClickFriends"));
+			int gold = PlayerPrefs.GetInt("GOLD");
+			PlayerPrefs.SetInt("GOLD", 5);
+			S.Tap("TrueGame");
+			Assert.True(S.Obj("NotMony").GetComponent<MeshRenderer>().enabled);
+			PlayerPrefs.SetInt("GOLD", gold);
 			S.Tap("TrueGame");
 			Assert.Contains("scene: WaitForOnline-c#", S.Output);
 			Assert.Equal("cat", PlayerPrefs.GetString("otheruser"));
