@@ -42,7 +42,7 @@ namespace Host
 
 		public void Tap(string name)
 		{
-			GameObject g = Engine.Find(name) ?? Engine.FindAny(name);
+			GameObject g = Obj(name);
 			if (g == null) { g = new GameObject(name); Engine.Record("(no object " + name + " in the scene: a blank one is tapped)"); }
 			Engine.Tap(g);
 			Wait(1);
@@ -58,13 +58,13 @@ namespace Host
 			MethodInfo mi = target.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public, null, System.Type.EmptyTypes, null);
 			if (mi == null) { Engine.Record("no method " + scriptDotMethod); return; }
 			try { mi.Invoke(target, null); }
-			catch (TargetInvocationException e) { Engine.Record("exception: " + e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
+			catch (TargetInvocationException e) { Engine.Report(e.InnerException, scriptDotMethod); }
 			Wait(1);
 		}
 
 		public void Type(string name, string text)
 		{
-			GameObject g = Engine.Find(name) ?? Engine.FindAny(name);
+			GameObject g = Obj(name);
 			if (g == null) { Engine.Record("no object " + name); return; }
 			g.GetComponent<InputField>().text = text;
 			g.GetComponent<Text>().text = text;

@@ -65,9 +65,6 @@ namespace GameServer
 			};
 		}
 
-		/// <summary>The request types answered (PROTOCOL.md §2).</summary>
-		public IEnumerable<string> Types { get { return routes.Keys; } }
-
 		public void Start(int port = 0)
 		{
 			for (int attempt = 0; ; attempt++) {

@@ -35,58 +35,44 @@ namespace UnityEngine
 		}
 	}
 	public class MeshRenderer : Renderer { }
-	public class SpriteRenderer : Renderer { public Sprite sprite; public Color color = Color.white; }
-	public class Sprite : Object { public Texture2D texture; }
+	public class SpriteRenderer : Renderer { }
 
 	public abstract class Collider : Component { public bool enabled = true; }
 	public class BoxCollider : Collider { }
 
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 5f;
-		public float fieldOfView = 60f;
 		public static Camera main { get { GameObject g = Engine.FindWithTag("MainCamera"); return g == null ? null : g.GetComponent<Camera>(); } }
 		public Ray ScreenPointToRay(Vector3 position) { return new Ray(position, Vector3.forward); }
 	}
 
-	public class AudioClip : Object { public float length { get { return 0f; } } }
+	public class AudioClip : Object { }
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public bool mute, loop;
 		public bool isPlaying { get { return false; } }
 		public void Play() { Engine.Audio(this, clip); }
 		public void PlayOneShot(AudioClip c) { Engine.Audio(this, c); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { Engine.Audio(this, c); }
-		public void Stop() { }
 	}
 	public class AudioListener : Behaviour
 	{
 		public static float volume = 1f;
-		public static bool pause;
 	}
 
 	public class TextMesh : Component
 	{
 		public string text = "";
-		public Color color = Color.white;
-		public int fontSize;
-		public float characterSize = 1f;
 	}
 
 	public class Canvas : Behaviour { }
 
 	public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB = 3 }
-	public enum FilterMode { Point, Bilinear, Trilinear }
-	public enum TextureWrapMode { Repeat, Clamp }
 
 	public class Texture : Object
 	{
 		public virtual int width { get; set; }
 		public virtual int height { get; set; }
-		public FilterMode filterMode;
-		public TextureWrapMode wrapMode;
 	}
 
 	public class Texture2D : Texture

@@ -32,7 +32,6 @@ namespace UnityEngine
 		static List<string> guiDrawing = new List<string>();
 		static GameObject nextTap;
 		static Vector2? nextClick;
-		static Touch[] nextTouches;
 		static int building;
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<Object> doomed = new List<Object>();
@@ -43,10 +42,10 @@ namespace UnityEngine
 			Objects.Clear(); coroutines.Clear(); doomed.Clear(); Requests.Clear();
 			Output.Clear(); OpenedUrls.Clear(); GuiTexts.Clear(); guiDrawing.Clear();
 			PlayerPrefs.DeleteAll();
-			Time.time = 0; Time.unscaledTime = 0; Time.frameCount = 0; Time.timeScale = 1f; Time.deltaTime = FrameTime;
+			Time.time = 0; Time.frameCount = 0; Time.timeScale = 1f; Time.deltaTime = FrameTime;
 			AudioListener.volume = 1f;
 			SceneName = null; PendingScene = null; QuitRequested = false;
-			nextTap = null; nextClick = null; nextTouches = null; TapTarget = null; GuiClick = null;
+			nextTap = null; nextClick = null; TapTarget = null; GuiClick = null;
 			building = 0;
 		}
 
@@ -157,7 +156,6 @@ namespace UnityEngine
 				if (g.tag == tag && g.activeInHierarchy) return g;
 			return null;
 		}
-		internal static GameObject[] FindAllWithTag(string tag) { return Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
 		// For the host and tests: any scene object of that name, active or not.
 		public static GameObject FindAny(string name) { return Objects.FirstOrDefault(g => g.name == name); }
 
@@ -199,7 +197,7 @@ namespace UnityEngine
 			GameObject clone = new GameObject(source.name);
 			map[source] = clone;
 			map[source.transform] = clone.transform;
-			clone.tag = source.tag; clone.layer = source.layer; clone.activeSelfFlag = source.activeSelfFlag;
+			clone.tag = source.tag; clone.activeSelfFlag = source.activeSelfFlag;
 			clone.transform.SetParent(parent);
 			clone.transform.localPosition = source.transform.localPosition;
 			clone.transform.localScale = source.transform.localScale;
@@ -277,7 +275,8 @@ namespace UnityEngine
 				if (c is MonoBehaviour) Call((MonoBehaviour)c, name);
 		}
 
-		static void Report(Exception e, string where)
+		// Prints an exception as the engine logs one, with the script line it came from.
+		public static void Report(Exception e, string where)
 		{
 			string at = (e.StackTrace ?? "").Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.Length > 0) ?? where;
 			Record("exception: " + e.GetType().Name + ": " + e.Message + " (" + at + ")");
@@ -351,7 +350,6 @@ namespace UnityEngine
 		// ---- frames ----
 		public static void Tap(GameObject target) { nextTap = target; }
 		public static void Click(float x, float y) { nextClick = new Vector2(x, y); }
-		public static void Touch(Touch[] touches) { nextTouches = touches; }
 
 		static List<MonoBehaviour> Behaviours()
 		{
@@ -378,13 +376,11 @@ namespace UnityEngine
 			Time.frameCount++;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
-			Time.unscaledTime += FrameTime;
 
 			TapTarget = nextTap; GuiClick = nextClick; GuiClickUsed = false;
 			Input.mouseUp = nextTap != null || nextClick.HasValue;
 			Input.mouse = nextClick.HasValue ? new Vector3(nextClick.Value.x, Screen.height - nextClick.Value.y, 0) : new Vector3(Screen.width / 2, Screen.height / 2, 0);
-			Input.touchList = nextTouches ?? new Touch[0];
-			nextTap = null; nextClick = null; nextTouches = null;
+			nextTap = null; nextClick = null;
 
 			foreach (MonoBehaviour m in Behaviours())
 				if (!m.started && m.awoken && Live(m)) { m.started = true; Call(m, "Start"); }
@@ -416,7 +412,7 @@ namespace UnityEngine
 				else o.destroyed = true;
 			}
 			doomed.Clear();
-			Input.mouseUp = false; TapTarget = null; GuiClick = null; Input.touchList = new Touch[0];
+			Input.mouseUp = false; TapTarget = null; GuiClick = null;
 			if (PendingScene != null) LoadNow(PendingScene);
 			if (FrameEnded != null) FrameEnded();
 		}

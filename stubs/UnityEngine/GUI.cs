@@ -5,36 +5,21 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 
-	public class Font : Object { }
 
-	public class GUIStyleState { public Color textColor = Color.white; public Texture2D background; }
+	public class GUIStyleState { public Color textColor = Color.white; }
 
 	public class GUIStyle
 	{
 		public int fontSize;
 		public GUIStyleState normal = new GUIStyleState();
-		public TextAnchor alignment;
-		public FontStyle fontStyle;
-		public Font font;
-		public bool wordWrap, richText;
 		public GUIStyle() { }
-		public GUIStyle(GUIStyle other) { if (other != null) { fontSize = other.fontSize; alignment = other.alignment; fontStyle = other.fontStyle; font = other.font; } }
 		public static GUIStyle none { get { return new GUIStyle(); } }
 	}
 
 	public class GUISkin : Object
 	{
-		public GUIStyle box = new GUIStyle(), button = new GUIStyle(), label = new GUIStyle();
-	}
-
-	public class GUIContent
-	{
-		public string text; public Texture image;
-		public GUIContent(string text) { this.text = text; }
-		public GUIContent(Texture image) { this.image = image; }
+		public GUIStyle button = new GUIStyle();
 	}
 
 	public class GUILayoutOption { internal float height; }
@@ -45,8 +30,6 @@ namespace UnityEngine
 		static GUISkin current;
 		public static GUISkin skin { get { return current ?? defaultSkin; } set { current = value; } }
 		public static int depth;
-		public static Color color = Color.white;
-		public static bool enabled = true;
 
 		// The current clip: screen offset of the content and the visible area.
 		struct Clip { public Vector2 offset; public Rect area; }
@@ -80,24 +63,15 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text); }
 		public static bool Button(Rect position, Texture image) { Vector2 l; return Hit(position, out l); }
 		public static bool Button(Rect position, Texture image, GUIStyle style) { return Button(position, image); }
-		public static bool Button(Rect position, GUIContent content) { return Button(position, content.text ?? ""); }
 
 		public static void Box(Rect position, string text) { Engine.GuiDrawn(text); }
 		public static void Box(Rect position, string text, GUIStyle style) { Engine.GuiDrawn(text); }
-		public static void Label(Rect position, string text) { Engine.GuiDrawn(text); }
-		public static void Label(Rect position, string text, GUIStyle style) { Engine.GuiDrawn(text); }
 
 		public static float VerticalSlider(Rect position, float value, float topValue, float bottomValue)
 		{
 			Vector2 l;
 			if (!Hit(position, out l)) return value;
 			return topValue + (bottomValue - topValue) * Mathf.Clamp01(l.y / position.height);
-		}
-		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
-		{
-			Vector2 l;
-			if (!Hit(position, out l)) return value;
-			return leftValue + (rightValue - leftValue) * Mathf.Clamp01(l.x / position.width);
 		}
 
 		public static void DrawTexture(Rect position, Texture image) { DrawTexture(position, image, ScaleMode.StretchToFill, true, 0); }

@@ -25,8 +25,6 @@ namespace UnityEngine
 		public override string ToString() { return name; }
 
 		public static void Destroy(Object o) { if (!IsNull(o)) Engine.Destroy(o); }
-		public static void Destroy(Object o, float t) { Destroy(o); }
-		public static void DontDestroyOnLoad(Object o) { }
 
 		public static Object Instantiate(Object original) { return Engine.Clone(original); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
@@ -36,7 +34,6 @@ namespace UnityEngine
 			if (g != null) { g.transform.position = position; g.transform.rotation = rotation; }
 			return o;
 		}
-		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original); }
 
 		internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
 	}
@@ -47,7 +44,6 @@ namespace UnityEngine
 		internal bool activeSelfFlag = true;
 		internal bool inScene;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
@@ -82,7 +78,6 @@ namespace UnityEngine
 			if (was != now) Engine.ActiveChanged(this, now);
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
 
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 		public Component GetComponent(Type type)
@@ -90,7 +85,6 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (type.IsInstanceOfType(c)) return c;
 			if (Engine.IsEngineType(type) && !type.IsAbstract) return AddComponent(type == typeof(Renderer) ? typeof(MeshRenderer) : type);
-			if (type == typeof(Renderer)) return AddComponent(typeof(MeshRenderer));
 			return null;
 		}
 		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
@@ -130,8 +124,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name) { return Engine.Find(name); }
 		public static GameObject FindGameObjectWithTag(string tag) { return Engine.FindWithTag(tag); }
-		public static GameObject FindWithTag(string tag) { return Engine.FindWithTag(tag); }
-		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.FindAllWithTag(tag); }
 	}
 
 	public class Component : Object
@@ -143,10 +135,9 @@ namespace UnityEngine
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-		public void SendMessage(string method) { gameObject.SendMessage(method); }
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Transform parentT;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -166,17 +157,13 @@ namespace UnityEngine
 			get { return parentT == null ? localPosition : parentT.position + localPosition; }
 			set { localPosition = parentT == null ? value : value - parentT.position; }
 		}
-		public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public void Rotate(Vector3 euler) { rotation = Quaternion.Euler(rotation.eulerAngles + euler); }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public Transform Find(string n)
 		{
 			foreach (Transform c in children) if (c.name == n) return c;
 			return null;
 		}
-		public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 	}
 
 	public class RectTransform : Transform
@@ -200,7 +187,6 @@ namespace UnityEngine
 				Engine.EnabledChanged(this, value);
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabledFlag && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -208,9 +194,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopAllCoroutines() { Engine.StopAll(this); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }
@@ -231,9 +214,6 @@ namespace UnityEngine
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
 	[AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
 	public class PropertyAttribute : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : PropertyAttribute { public RangeAttribute(float min, float max) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : PropertyAttribute { public HeaderAttribute(string header) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : PropertyAttribute { public TooltipAttribute(string tooltip) { } }
 }

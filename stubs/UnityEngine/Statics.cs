@@ -9,7 +9,6 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 		public static float fixedDeltaTime = 0.02f;
 		public static float time { get; internal set; }
-		public static float unscaledTime { get; internal set; }
 		public static float deltaTime { get; internal set; }
 		public static int frameCount { get; internal set; }
 	}
@@ -39,9 +38,7 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static int targetFrameRate = 20;
-		public static bool runInBackground;
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-		public static string loadedLevelName { get { return Engine.SceneName; } }
 		public static void OpenURL(string url) { Engine.Record("open url: " + url); Engine.OpenedUrls.Add(url); }
 		public static void Quit() { Engine.Record("quit"); Engine.QuitRequested = true; }
 		[Obsolete] public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
@@ -75,11 +72,8 @@ namespace UnityEngine
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public Vector2 deltaPosition;
-		public float deltaTime;
-		public int tapCount;
 		public TouchPhase phase;
 	}
 
@@ -90,8 +84,6 @@ namespace UnityEngine
 		internal static Touch[] touchList = new Touch[0];
 		public static Vector3 mousePosition { get { return mouse; } }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButton(int button) { return false; }
 		public static Touch[] touches { get { return (Touch[])touchList.Clone(); } }
 		public static int touchCount { get { return touchList.Length; } }
 		public static Touch GetTouch(int index) { return touchList[index]; }
@@ -122,7 +114,5 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Record("log: " + message); }
-		public static void LogWarning(object message) { Engine.Record("warning: " + message); }
-		public static void LogError(object message) { Engine.Record("error: " + message); }
 	}
 }
