@@ -9,8 +9,8 @@ namespace Host
 		static partial void MenuChat(SceneBuilder b)
 		{
 			// What the player taps here.
-			foreach (string n in new[] { "Chat", "ImageExitChatP", "PlayerCell", "TrueCellReguest", "ImageExitPlayerCell", "PlayerExit",
-				"TrueExitReguest", "FalseExitReguest", "ImageExitPlayerExit", "GameReportButton", "StartReport", "ImageExitReport",
+			foreach (string n in new[] { "Chat", "ImageExitChatP", "PlayerCell", "ImageExitPlayerCell", "PlayerExit",
+				"FalseExitReguest", "ImageExitPlayerExit", "GameReportButton", "StartReport", "ImageExitReport",
 				"Status_Top", "Status_TopAll", "Status_TopMe", "Status_Tournoment" })
 				b.Obj(n);
 
@@ -21,6 +21,8 @@ namespace Host
 
 			// Selling a player (the price dialog) and releasing one (the confirm dialog).
 			b.Inactive("PlayerCellBox", "PlayerPriceGui", "ErrorPlayerPrice", "PlayerExitTeamPopUP", "PlayerExitTeamPopUPLoading");
+			b.Obj("TrueCellReguest", true, null, b.Obj("PlayerCellBox"));
+			b.Obj("TrueExitReguest", true, null, b.Obj("PlayerExitTeamPopUP"));
 
 			// The match report: Report sits on Sc; its clock is the report's GameTimer and its start
 			// button the report's StartGamer (not the menu's next-match countdown `gametime`).

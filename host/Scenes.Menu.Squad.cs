@@ -34,6 +34,8 @@ namespace Host
 
 			// The selected player's age and power, which the sale dialog prices from.
 			b.Bind("ageone", "PlayerAge"); b.Bind("powerone", "PlayerPower");
+			// The market's list and its loading cover, named by MenuController and Training.
+			b.Bind("marketbox", "MarketPopUPBox"); b.Bind("marketloading", "MarketPopUPLoading");
 			foreach (GameObject popUp in new[] { training, market, tarkib })
 			{
 				Training s = popUp.AddComponent<Training>();

@@ -23,12 +23,15 @@ namespace Host
 				"Status_View_Game1", "Status_View_Game2", "ImageExitAnalyse", "money", "ImageExit$$", "OkUp", "ImageExit$$Detail",
 				"BodyBuilderArrow", "DoctorArrow", "DoctorRArrow", "AnalysorArrow", "StmArrow", "MameleArrow",
 				"CupButton", "Champions", "Golden", "Hazfi", "PlayerCup", "EnterToCup", "TryOtherCup", "$$$", "AddInGolden",
-				"CreatCupLable", "ImageExitCreatCup", "Btn-Cup-Back", "+Roohiye", "RoohiyeUper", "ImageExitRoohiye",
+				"CreatCupLable", "ImageExitCreatCup", "Btn-Cup-Back", "+Roohiye", "ImageExitRoohiye",
 				"Stadium", "ChangeNameS", "ImageExitPopUpStadiumo", "StadiumUped", "ImageExitStadium", "StadiumArrow", "LeaderPlus",
-				"EnteghalHavadarArrow", "SandalArrow", "NoorafkanArrow", "ChamanArrow", "OkUpST", "ImageExitStDetail",
-				"User_IMG", "CaptainChoise", "Button1", "Button2", "Button3", "Button4", "whater", "ImageExitWather",
-				"SpinRocket", "ImageExitSpin" })
+				"EnteghalHavadarArrow", "SandalArrow", "NoorafkanArrow", "ChamanArrow", "ImageExitStDetail",
+				"User_IMG", "CaptainChoise", "Button1", "Button2", "Button3", "Button4", "whater", "ImageExitWather", "ImageExitSpin" })
 				b.Obj(n);
+			// Confirm buttons sit in their pop-ups.
+			b.Obj("RoohiyeUper", true, null, b.Obj("RoohiyePopUp"));
+			b.Obj("OkUpST", true, null, b.Obj("stadiumupdetailspopup"));
+			b.Obj("SpinRocket", true, null, b.Obj("PopUpSpin"));
 			// The avatar choices sit in their pop-up.
 			GameObject pop = b.Obj("PopIMG");
 			for (int i = 1; i <= 30; i++) b.Obj("Image (" + i + ")", true, null, pop);

@@ -7,6 +7,8 @@ using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
+// What a player sees of an object: on or off, its text, and where it stands (position, rotation, scale).
+using Look = System.Tuple<bool, string, UnityEngine.Vector3, UnityEngine.Vector3, UnityEngine.Vector3>;
 
 namespace Host
 {
@@ -14,6 +16,7 @@ namespace Host
 	{
 		public readonly GameServer.Server Server;
 		public readonly string ServerUrl;
+		Dictionary<GameObject, Look> built = new Dictionary<GameObject, Look>();   // the last scene as it was built
 
 		// Plays against the server GAME_SERVER_URL names, else against a server stand-in of its own.
 		public Session() : this(Environment.GetEnvironmentVariable("GAME_SERVER_URL")) { }
@@ -30,7 +33,7 @@ namespace Host
 			ServerUrl = serverUrl;
 			Environment.SetEnvironmentVariable("GAME_SERVER_URL", serverUrl);
 			Engine.Reset();
-			Engine.SceneBuilder = Scenes.Build;
+			Engine.SceneBuilder = name => { Scenes.Build(name); built = Snapshot(); };
 		}
 
 		public void Dispose() { if (Server != null) Server.Dispose(); }
@@ -92,15 +95,16 @@ namespace Host
 			return null;
 		}
 
-		Dictionary<GameObject, Tuple<bool, string>> Snapshot()
+		Dictionary<GameObject, Look> Snapshot()
 		{
-			Dictionary<GameObject, Tuple<bool, string>> s = new Dictionary<GameObject, Tuple<bool, string>>();
-			foreach (GameObject g in Engine.Objects) s[g] = Tuple.Create(g.activeInHierarchy, TextOf(g));
+			Dictionary<GameObject, Look> s = new Dictionary<GameObject, Look>();
+			foreach (GameObject g in Engine.Objects)
+				s[g] = Tuple.Create(g.activeInHierarchy, TextOf(g), g.transform.localPosition, g.transform.eulerAngles, g.transform.localScale);
 			return s;
 		}
 
-		// Runs one typed command and tells what changed, frame by frame: log lines (a repeated one once,
-		// with its count), objects turned on or off, texts, and what OnGUI drew at the end.
+		// Runs one typed command and tells what changed, frame by frame: log lines, objects moved and
+		// destroyed (a repeated line once, with its count), objects turned on or off, texts, and what OnGUI drew at the end.
 		public string Command(string line)
 		{
 			List<string> words = Split(line);
@@ -109,7 +113,7 @@ namespace Host
 			if (words[0] == "prefs") return Prefs(words.Skip(1).ToList());
 			int outputAt = Engine.Output.Count;
 			List<string> gui = Engine.GuiTexts;
-			Dictionary<GameObject, Tuple<bool, string>> before = Snapshot();
+			Dictionary<GameObject, Look> before = Snapshot();
 			List<Tuple<string, bool>> seen = new List<Tuple<string, bool>>();
 			Engine.FrameEnded = () => { outputAt = Changes(seen, outputAt, ref before); };
 			try { if (!Run(words)) return "commands: load <scene> | tap <object> | click <Script>.<Method> | type <object> <text> | gui <x> <y> | pick <file> | wait <seconds> | show | prefs [key...] | quit\n"; }
@@ -143,23 +147,30 @@ namespace Host
 			return true;
 		}
 
-		// Adds what the frames since the last look printed (true) and changed (false).
-		int Changes(List<Tuple<string, bool>> seen, int outputAt, ref Dictionary<GameObject, Tuple<bool, string>> before)
+		// Adds what the frames since the last look printed, moved and destroyed (true) and changed (false);
+		// a scene just loaded is looked at against the scene as it was built.
+		int Changes(List<Tuple<string, bool>> seen, int outputAt, ref Dictionary<GameObject, Look> before)
 		{
 			List<string> lines = Engine.Output.Skip(outputAt).ToList();
 			foreach (string l in lines) seen.Add(Tuple.Create(l, true));
 			bool newScene = lines.Any(o => o.StartsWith("scene: "));
+			Dictionary<GameObject, Look> against = newScene ? built : before;
+			if (!newScene)
+				foreach (GameObject g in before.Keys.Where(g => g == null)) seen.Add(Tuple.Create("gone: " + g.name, true));
 			foreach (GameObject g in Engine.Objects)
 			{
 				bool on = g.activeInHierarchy;
 				string text = TextOf(g);
-				Tuple<bool, string> was;
-				if (!newScene && before.TryGetValue(g, out was))
-				{
-					if (was.Item1 != on) seen.Add(Tuple.Create((on ? "on:  " : "off: ") + g.name, false));
-					if (on && (text ?? "") != (was.Item2 ?? "")) seen.Add(Tuple.Create("  " + g.name + " = " + text, false));
-				}
-				else if (on && !string.IsNullOrEmpty(text)) seen.Add(Tuple.Create("  " + g.name + " = " + text, false));
+				Look was;
+				bool known = against.TryGetValue(g, out was);
+				// An object turned on or off with its parent goes unnamed.
+				Look upWas;
+				Transform up = g.transform.parent;
+				bool withParent = up != null && against.TryGetValue(up.gameObject, out upWas) && upWas.Item1 != up.gameObject.activeInHierarchy;
+				if (known && was.Item1 != on && !withParent) seen.Add(Tuple.Create((on ? "on:  " : "off: ") + g.name, false));
+				if (on && (known && !newScene ? (text ?? "") != (was.Item2 ?? "") : !string.IsNullOrEmpty(text))) seen.Add(Tuple.Create("  " + g.name + " = " + text, false));
+				if (known && (was.Item3 != g.transform.localPosition || was.Item4 != g.transform.eulerAngles || was.Item5 != g.transform.localScale))
+					seen.Add(Tuple.Create("moved: " + g.name, true));
 			}
 			before = Snapshot();
 			return Engine.Output.Count;

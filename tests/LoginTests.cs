@@ -88,7 +88,7 @@ namespace Tests
 			Register("ali", "1234");
 			Register("ali", "1234");
 			Assert.Equal("Register-c#", S.Scene);
-			Assert.False(string.IsNullOrEmpty(S.Text("messagetext")));
+			Assert.Equal("User exists!", S.Text("messagetext"));
 			string taken = S.Text("messagetext");
 
 			S.Type("repass_input", "99");

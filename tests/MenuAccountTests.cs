@@ -63,7 +63,7 @@ namespace Tests
 			PlayerPrefs.SetInt("InsertUser", 1);
 			S.Load("Menu-c#");
 			Assert.True(S.Active("SelectTeamName"));
-			Assert.False(S.Active("RegBox"));
+			Assert.False(S.Active("GameModeBH"));
 			Assert.Equal(0, Sent("LoGUser"));
 		}
 
@@ -90,7 +90,7 @@ namespace Tests
 			NewTeam("ali@x", "1", "Lions");
 			S.Load("Menu-c#");
 			RegisterInMenu("reza@x", "", "");
-			Assert.Contains("\u0631\u0645\u0632", S.Text("ErrorText"));
+			Assert.Contains("\u0646\u0627\u0645 \u06a9\u0627\u0631\u0628\u0631\u06cc", S.Text("ErrorText"));
 			RegisterInMenu("reza@x", "12", "13");
 			Assert.Contains("\u062a\u06a9\u0631\u0627\u0631", S.Text("ErrorText"));
 			Assert.Equal(0, Sent("ReGUser"));
@@ -105,7 +105,7 @@ namespace Tests
 			S.Type("teamname", "Lions");
 			S.Click("MenuController.RegComplete");
 			Assert.True(S.Active("SelectTeamName"));
-			Assert.Contains("\u062a\u06cc\u0645", S.Text("ErrorText"));
+			Assert.Contains("\u0627\u0633\u062a\u0641\u0627\u062f\u0647", S.Text("ErrorText"));
 			Assert.Equal(0, Sent("LoGUser"));
 		}
 

@@ -21,7 +21,7 @@ namespace GameServer
 			new[] { 200000, 160000, 140000, 120000, 100000, 80000, 60000, 40000, 20000 },
 		};
 		// Stadium: seats by level 1..6, the price of the next level, and of the next noor/chaman/sandal level 1..5.
-		static readonly int[] Capacity = { 5000, 10000, 20000, 40000, 60000, 80000 };
+		static readonly int[] Capacity = { 5000, 10000, 25000, 50000, 100000, 500000 };
 		static readonly int[] StadiumLevelPrices = { 100000, 250000, 500000, 1000000, 2000000 };
 		static readonly int[] PartPrices = { 20000, 40000, 80000, 160000 };
 		const int LeaderPrice = 10000, FansPrice = 50000, SpiritPrice = 5000, GoldenPrice = 100000, CupCreatePrice = 100000;

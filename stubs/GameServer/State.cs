@@ -131,7 +131,7 @@ namespace GameServer
 		public const int BotCount = 7;
 		/// <summary>Seconds to the next league match (LoGUser startdate) and to the tournament.</summary>
 		public int NextMatchSeconds = 3600, TournamentSeconds = 7200;
-		public string Version = Sentinels.Version;   // the client version the server asks for
+		public string Version = Environment.GetEnvironmentVariable("GAME_SERVER_VERSION") ?? Sentinels.Version;   // the client version the server asks for
 
 		public List<Account> Accounts = new List<Account>();
 		public List<Team> Teams = new List<Team>();  // starts with BotCount bot teams (ids 1..7) that pad the league
