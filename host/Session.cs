@@ -163,10 +163,10 @@ namespace Host
 				string text = TextOf(g);
 				Look was;
 				bool known = against.TryGetValue(g, out was);
-				// An object turned on or off with its parent goes unnamed.
+				// On a scene's first frame, an object turned on or off with its parent goes unnamed.
 				Look upWas;
 				Transform up = g.transform.parent;
-				bool withParent = up != null && against.TryGetValue(up.gameObject, out upWas) && upWas.Item1 != up.gameObject.activeInHierarchy;
+				bool withParent = newScene && up != null && against.TryGetValue(up.gameObject, out upWas) && upWas.Item1 != up.gameObject.activeInHierarchy;
 				if (known && was.Item1 != on && !withParent) seen.Add(Tuple.Create((on ? "on:  " : "off: ") + g.name, false));
 				if (on && (known && !newScene ? (text ?? "") != (was.Item2 ?? "") : !string.IsNullOrEmpty(text))) seen.Add(Tuple.Create("  " + g.name + " = " + text, false));
 				if (known && (was.Item3 != g.transform.localPosition || was.Item4 != g.transform.eulerAngles || was.Item5 != g.transform.localScale))
