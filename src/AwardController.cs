@@ -129,6 +129,7 @@ public class AwardController : MonoBehaviour {
 
 
 				Button.SetActive (true);
+				i = 0;
 				int GoldAward = PlayerPrefs.GetInt ("GOLD") + int.Parse(w.text);
 				PlayerPrefs.SetInt ("GOLD", GoldAward);
 

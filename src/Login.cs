@@ -55,7 +55,7 @@ public class Login : MonoBehaviour
             form.AddField("user", PlayerPrefs.GetString("meusername"));
             form.AddField("password", PlayerPrefs.GetString("usepass"));
             form.AddField("sec", "YOUR_SHARED_SECRET");
-            WWW w = new WWW("http://login.example/signin.php", form);
+            WWW w = new WWW("https://login.example/signin.php", form);
             StartCoroutine(login(w));
         }
     }
@@ -115,7 +115,7 @@ public class Login : MonoBehaviour
                 form.AddField("password", password);
                 form.AddField("type", "select");
                 form.AddField("sec", "YOUR_SHARED_SECRET");
-                WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);//send the username and password to the server for comparison
+                WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);//send the username and password to the server for comparison
                 StartCoroutine(login(w));
             }
         }
@@ -160,24 +160,24 @@ public class Login : MonoBehaviour
 
 
                         int LeagueAwardGolder = PlayerPrefs.GetInt("GOLD") + 200;
-                        int TopAwardGolder1 = PlayerPrefs.GetInt("GOLD") + 50;
-                        int TopAwardGolder2 = PlayerPrefs.GetInt("GOLD") + 100;
-                        int TopAwardGolder3 = PlayerPrefs.GetInt("GOLD") + 200;
+                        int TopAwardGolder1 = 50;
+                        int TopAwardGolder2 = 100;
+                        int TopAwardGolder3 = 200;
                         if (int.Parse(LeagueAwardGold) == 1)
                         {
                             PlayerPrefs.SetInt("GOLD", LeagueAwardGolder);
                         }
                         if (int.Parse(TopAwardGold) == 1)
                         {
-                            PlayerPrefs.SetInt("GOLD", TopAwardGolder1);
+                            PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") + TopAwardGolder1);
                         }
                         if (int.Parse(TopAwardGold) == 2)
                         {
-                            PlayerPrefs.SetInt("GOLD", TopAwardGolder2);
+                            PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") + TopAwardGolder2);
                         }
                         if (int.Parse(TopAwardGold) == 3)
                         {
-                            PlayerPrefs.SetInt("GOLD", TopAwardGolder3);
+                            PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD") + TopAwardGolder3);
                         }
 
 
@@ -276,7 +276,7 @@ public class Login : MonoBehaviour
         form.AddField("numcash", numgold);
         form.AddField("type", "updatecash");
         form.AddField("sec", "YOUR_SHARED_SECRET");
-        WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+        WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
         yield return new WaitForSeconds(1);
         Application.LoadLevel("Menu-c#");
     }

@@ -81,7 +81,7 @@ public class OnlineGme : MonoBehaviour {
 			form.AddField("type", "inupG");
 			form.AddField("sec", "YOUR_SECRET_KEY");
 			
-			WWW w = new WWW("http://matchserver.example/game/ItemsData.php",form);
+			WWW w = new WWW("https://matchserver.example/game/ItemsData.php",form);
 			
 			StartCoroutine(GameEngine (w));
 		}
@@ -161,6 +161,10 @@ public class OnlineGme : MonoBehaviour {
 					
 					
 				}
+				else
+				{
+					SceneManager.LoadScene("Menu-c#");
+				}
 				
 				
 				
@@ -187,7 +191,7 @@ public class OnlineGme : MonoBehaviour {
 		form.AddField("type", "checkgame");
 		form.AddField("sec", "YOUR_SECRET_KEY");
 		
-		WWW w = new WWW("http://matchserver.example/game/ItemsData.php",form);
+		WWW w = new WWW("https://matchserver.example/game/ItemsData.php",form);
 		
 		StartCoroutine(checker (w));
 		
@@ -207,7 +211,7 @@ public class OnlineGme : MonoBehaviour {
 		if (w.error == null)
 		{
 
-			if (w.text != "Nok!")
+			if (w.text != "Nok!" && w.text.Contains("nameP2 : "))
 			{
 				Cover2 = GetDataValue(items[0],"Cover2 : " );
 				nameP2 = GetDataValue(items[0],"nameP2 : " );
@@ -252,6 +256,7 @@ public class OnlineGme : MonoBehaviour {
 
     private string GetDataValue(string data, string index)
 {
+    if (data.IndexOf(index) < 0) return string.Empty;
     string value = data.Substring(data.IndexOf(index)+index.Length);
     if (value.Contains("|")) value = value.Remove(value.IndexOf("|"));
     return value;

@@ -62,7 +62,7 @@ public class Register : MonoBehaviour {
 					form.AddField("password", password);
 					form.AddField("type", "insert");
 					form.AddField("sec", "YOUR_API_SECRET");
-					WWW w = new WWW("http://games-host.example/PhosPhor/ItemsData.php", form);
+					WWW w = new WWW("https://games-host.example/PhosPhor/ItemsData.php", form);
 					StartCoroutine(register(w));
 				}
 			}else{

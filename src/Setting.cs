@@ -104,7 +104,7 @@ public class Setting : MonoBehaviour {
 					form.AddField("password", password);
 					form.AddField("type", "changepass");
 					form.AddField("sec", "YOUR_API_SECRET");
-					WWW w = new WWW("http://match-host.example/FSoccer/ItemsData.php", form);
+					WWW w = new WWW("https://match-host.example/FSoccer/ItemsData.php", form);
 					StartCoroutine(changepass(w));
 				}
 			}
@@ -139,6 +139,7 @@ public class Setting : MonoBehaviour {
 			GameObject.Find("loading").GetComponent<SpriteRenderer>().enabled = false;
 			GameObject.Find("Canvas").GetComponent<Canvas>().enabled = true;
 			message = "!¢Î¼¶Iº q¶n oÃÃ™U";
+			i = 0;
 		}
 	}
 	IEnumerator tapManager() {

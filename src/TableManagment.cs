@@ -676,11 +676,9 @@ public class TableManagment : MonoBehaviour {
                                 {
                                     CoinLeft.SetActive(true);
                                 }
-                                // The coin notice is judged on the balance before the charge. It
-                                // is shown only if coins were already 0 or below, yet the 3-coin
-                                // charge still follows. Entering this branch needs at least 3
-                                // coins, so it shows only if the stored value changed in between.
-                                if (PlayerPrefs.GetInt("GOLD") <= 0)
+                                // The coin notice is judged on the balance after the 3-coin charge
+                                // that follows: it shows when the coins run out.
+                                if (PlayerPrefs.GetInt("GOLD") - 3 <= 0)
                                 {
                                     NotGold.SetActive(true);
                                 }

@@ -50,7 +50,7 @@ public class Timer : MonoBehaviour {
                     form.AddField("timeo", timerz);
                     form.AddField("type", "HowWiner");
                     form.AddField("sec", "YOUR_API_SECRET");
-                    WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+                    WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
                   
                     StartCoroutine(HowWiner(w));
 
@@ -70,7 +70,7 @@ public class Timer : MonoBehaviour {
                     form.AddField("timeo", timerz);
                     form.AddField("type", "LeagueWiner");
                     form.AddField("sec", "YOUR_API_SECRET");
-                    WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+                    WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
                   
                     StartCoroutine(LeagueWinerBack(w));
                 }
@@ -98,7 +98,7 @@ public class Timer : MonoBehaviour {
       
         form.AddField("type", "LeagueWiner");
         form.AddField("sec", "YOUR_API_SECRET");
-        WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+        WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
       
         StartCoroutine(LeagueWinerBack(w));
     }
@@ -150,6 +150,10 @@ public class Timer : MonoBehaviour {
                 LoserBox.SetActive(true);
                 WinnerTime.GetComponent<TextMesh>().text = w.text;
             }
+        }
+        else {
+            yield return new WaitForSeconds(3);
+            o = 0;
         }
     }
     IEnumerator Starte () {

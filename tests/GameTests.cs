@@ -166,7 +166,9 @@ namespace Tests
 		public void Faster_player_wins_20_gold_and_a_cup_and_the_slower_sees_the_winning_time()
 		{
 			JoinBobsGame();
-			Solve();
+			Offline(() => Solve());
+			Assert.False(S.Active("WinnerBox"));
+			S.Wait(4);
 			Assert.Equal(1, Sent("HowWiner"));
 			Assert.True(S.Active("WinnerBox"));
 			Assert.Equal(60, PlayerPrefs.GetInt("GOLD"));

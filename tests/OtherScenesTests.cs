@@ -180,6 +180,9 @@ namespace Tests
 			Assert.Equal("100", S.Text("playerMoney"));
 			Redeem("GIFT7");
 			Assert.Equal(350, PlayerPrefs.GetInt("GOLD"));
+			S.Server.State.Codes["GIFT8"] = 50;
+			Redeem("GIFT8");
+			Assert.Equal(400, PlayerPrefs.GetInt("GOLD"));
 			S.Click("AwardController.Teleme");
 			Assert.Single(Engine.OpenedUrls);
 			S.Tap("Btn-03");
@@ -250,6 +253,12 @@ namespace Tests
 			Assert.Equal(1, Sent("changepass"));
 			Assert.Equal("1234", ali.Password);
 			Assert.Equal("bad", PlayerPrefs.GetString("usepass"));
+
+			PlayerPrefs.SetString("usepass", "1234");
+			Offline(() => ChangePass("99", "99"));
+			ChangePass("99", "99");
+			Assert.Equal(2, Sent("changepass"));
+			Assert.Equal("99", ali.Password);
 		}
 
 		[Fact]
