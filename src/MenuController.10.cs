@@ -89,7 +89,7 @@ public partial class MenuController : MonoBehaviour
 				form.AddField("type","InsertTeam"); //type fild
 				form.AddField("sec", "YOUR_SECRET_KEY");
 				
-				WWW w = new WWW("http://signup.example/signin.php",form);
+				WWW w = new WWW("https://signup.example/signin.php",form);
 				StartCoroutine(InsertTeam (w));
 				
 				
@@ -127,7 +127,7 @@ public partial class MenuController : MonoBehaviour
 				form.AddField("type","ReGUser"); //type fild
 				form.AddField("sec", "YOUR_SECRET_KEY");
 				
-				WWW w = new WWW("http://signup.example/signin.php",form);
+				WWW w = new WWW("https://signup.example/signin.php",form);
 				StartCoroutine(ReGviEW (w));
 				
 				

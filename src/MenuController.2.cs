@@ -125,7 +125,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField ("type", "NewChat");
 		form.AddField ("sec", "YOUR_API_SECRET");
 
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		StartCoroutine(GetNewChatReturn(w));
 	}
 	private IEnumerator GetNewChatReturn(WWW w)
@@ -166,7 +166,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("type","LoGUser");
 		form.AddField("sec","YOUR_API_SECRET");
 
-		WWW w = new WWW("http://game.example/signin.php",form);
+		WWW w = new WWW("https://game.example/signin.php",form);
 		TrumpRun.SetActive (true);
 		StartCoroutine(LoGviEW(w));
 
@@ -226,7 +226,7 @@ public void exitreg () {
 			form.AddField("type","changepass");
 			form.AddField("sec","YOUR_API_SECRET");
 			
-			WWW w = new WWW("http://studio.example/game/ItemsData.php",form);
+			WWW w = new WWW("https://studio.example/game/ItemsData.php",form);
 			StartCoroutine(changepass(w));
 		}else
 		{
@@ -282,7 +282,7 @@ public void exitreg () {
 		form.AddField ("type", "ProfileView");
 		form.AddField ("sec", "YOUR_API_SECRET");
 		
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		StartCoroutine(ShowProfileReturn(w));
 	}
 	private IEnumerator ShowProfileReturn(WWW w)
@@ -394,7 +394,7 @@ public void exitreg () {
 		form.AddField ("type", "ReguestFriendlly");
 		form.AddField ("sec", "YOUR_API_SECRET");
 		
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		StartCoroutine(ReguestFriendllyReturn(w));
 	}
 	private IEnumerator ReguestFriendllyReturn(WWW w)
@@ -436,7 +436,7 @@ public void exitreg () {
 		form.AddField ("type", "AnalyseShowTeam");
 		form.AddField ("sec", "YOUR_API_SECRET");
 		
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		StartCoroutine(AnalyseShowReturn(w));
 	}
 	private IEnumerator AnalyseShowReturn(WWW w)
@@ -552,7 +552,7 @@ public void exitreg () {
 		form.AddField ("type", "BackReguestFriendlly");
 		form.AddField ("sec", "YOUR_API_SECRET");
 		
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		StartCoroutine(BackReguestFriendllyReturn(w));
 	}
 	private IEnumerator BackReguestFriendllyReturn(WWW w)
@@ -590,7 +590,7 @@ public void exitreg () {
 		form.AddField ("type", "ShowMoney");
 		form.AddField ("sec", "YOUR_API_SECRET");
 		
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		StartCoroutine(GetShowMoneyReturn(w));
 	}
 

@@ -223,7 +223,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("UserId",PlayerPrefs.GetInt("UserId"));
 		form.AddField("type","Cups");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(GetCupsReturn(w));
 	}
@@ -339,7 +339,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("teamid", PlayerPrefs.GetString("teamid"));
 		form.AddField("type","Money");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(GetMoneyReturn(w));
 	}
@@ -394,7 +394,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("LevelUp"		,PlayerPrefs.GetInt("LevelUp"));
 		form.AddField("type"		,"UpgrateMoney");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(UpgrateMoneyReturn(w));
 	}
@@ -449,7 +449,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("name"		,stadiumname);
 		form.AddField("type"		,"changename");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 	}
 	IEnumerator Roohiyep()
 	{ 
@@ -462,7 +462,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("roohiye"	  ,PlayerPrefs.GetInt("Spirit"));
 		form.AddField("type"	  ,"Roohiye");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(RoohiyepReturn(w));
 	}
@@ -505,7 +505,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("UserId"		,PlayerPrefs.GetInt("UserId"));
 		form.AddField("type"		,"AddInGolden");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(AddInGoldenReturn(w));
 	}
@@ -535,7 +535,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("numimg"	,PlayerPrefs.GetInt("img"));
 		form.AddField("type"	,"changeIMG");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		BtnImg.GetComponent<MeshRenderer>().material.mainTexture = img[PlayerPrefs.GetInt("img")];
 
 
@@ -602,7 +602,7 @@ public partial class MenuController : MonoBehaviour
 		form.AddField("ticketprice"	,ticketprices.GetComponent<Text>().text);
 		form.AddField("type"		,"ticketprice");
 		form.AddField("sec","SERVER_SECRET_PLACEHOLDER");
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(ticketpriceReturn(w));
 

@@ -164,7 +164,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField ("type", "ChoiseCaptain");								//Send Type For Change Captain
 		form.AddField ("sec", "YOUR_SECRET_TOKEN");								//Send Token
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);		//Send All Info
+		WWW w = new WWW ("https://game-server.example/signin.php", form);		//Send All Info
 
 		StartCoroutine(ChoiseCaptainReturn(w));									//Return
 	}
@@ -367,7 +367,7 @@ public partial class MenuController : MonoBehaviour {
 
 
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);
+		WWW w = new WWW ("https://game-server.example/signin.php", form);
 
 		StartCoroutine(stadiumdetailsupReturn(w));
 
@@ -390,7 +390,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField ("sec", "YOUR_SECRET_TOKEN");
 
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);
+		WWW w = new WWW ("https://game-server.example/signin.php", form);
 
 		StartCoroutine(StadiumPopUpLoadingerReturn(w));
 
@@ -602,7 +602,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField ("type", "TarkibPopUped");
 		form.AddField ("sec", "YOUR_SECRET_TOKEN");
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);
+		WWW w = new WWW ("https://game-server.example/signin.php", form);
 
 		StartCoroutine(TarkibPopUpedReturn(w));
 	}

@@ -17,7 +17,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "UserBan");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		StartCoroutine(UserBanReturn(w));
 	}	
 	IEnumerator UserBanReturn(WWW w)
@@ -47,7 +47,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "ChatSend");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		StartCoroutine(ChatSenderReturn(w));
 	}
 	
@@ -96,7 +96,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "CellPlayer");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		StartCoroutine(cellplayerReturn(w));
 		
 		TarkibLoading.SetActive(true);
@@ -590,7 +590,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "DeletPlayer");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(DeletPlayerReturn(w));
 	}

@@ -2579,7 +2579,7 @@ private IEnumerator tapManager()
 
 				case "UpdateBTN": // -> gerenciador de objetos
 					playSfx(tapSfx);
-					Application.OpenURL("http://downloads.example/media/app/Mr.Coach.apk");
+					Application.OpenURL("https://downloads.example/media/app/Mr.Coach.apk");
 					break;
 
 				case "StartTelegram": // -> gerenciador de objetos

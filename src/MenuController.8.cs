@@ -146,7 +146,7 @@ public partial class MenuController : MonoBehaviour {
             form.AddField("type", "CreatCuPComplete");
             form.AddField("sec", "YOUR_SHARED_SECRET");
 
-            WWW w = new WWW("http://game-server.example/signin.php", form);
+            WWW w = new WWW("https://game-server.example/signin.php", form);
             StartCoroutine(CreatCuPCompleteviEW(w));
         }
     }
@@ -212,7 +212,7 @@ public partial class MenuController : MonoBehaviour {
             form.AddField("type", "LoGUser");
             form.AddField("sec", "YOUR_SHARED_SECRET");
 
-            WWW w = new WWW("http://game-server.example/signin.php", form);
+            WWW w = new WWW("https://game-server.example/signin.php", form);
             Foo = 0;
             StartCoroutine(LoGviEW(w));
         }
