@@ -375,6 +375,7 @@ public partial class MenuController : MonoBehaviour {
 	//function stadiumdetailsupReturn(WWW w)
 	IEnumerator stadiumdetailsupReturn(WWW w){
 		yield return w;
+		if (w.error != null) stadiumdetailUp = 0;
 		StartCoroutine(StadiumPopUpLoadinger());
 	}
 	//Stader Level Up
@@ -410,10 +411,11 @@ public partial class MenuController : MonoBehaviour {
 		LOading.SetActive (false);
 		StadiumPopUpMain.SetActive (false);
 		StadiumTicket.SetActive (false);
+		StadiumPopUpLoading.SetActive (false);
 
 		string wString = w.text;
 		items =  wString.Split(';');
-		if (wString != "False!") {
+		if (w.error == null && wString != "False!") {
 
 
 			if (stadiumdetailUp == 1) {
