@@ -153,6 +153,9 @@ public partial class MenuController : MonoBehaviour {
     IEnumerator CreatCuPCompleteviEW(WWW w)
     {
         yield return w;
+        PopUpCreatCupLoading.SetActive(false);
+        PopUpCreatCupBox.SetActive(true);
+        PlayerCupCreate.SetActive(true);
         if (w.error == null)
         {
             string wString = w.text;

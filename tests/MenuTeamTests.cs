@@ -166,6 +166,12 @@ namespace Tests
 			S.Click("MenuController.CreatCuPComplete");
 			Assert.Equal(0, Sent("CreatCuPComplete"));
 			S.Type("cupname", "Autumn");
+			SetGold(lions, 1000);
+			S.Click("MenuController.CreatCuPComplete");
+			Assert.True(S.Active("PopUpCreatCupBox") && S.Active("PlayerCupCreate"));
+			Assert.False(S.Active("PopUpCreatCupLoading"));
+			Assert.Equal("1000000", S.Text("golder"));
+			SetGold(lions, State.StartGold);
 			S.Click("MenuController.CreatCuPComplete");
 			Cup cup = S.Server.State.Cups.Single();
 			Assert.Equal("Autumn 32 10000000", cup.Name + " " + cup.Size + " " + cup.Price);
