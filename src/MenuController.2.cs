@@ -288,6 +288,7 @@ public void exitreg () {
 	private IEnumerator ShowProfileReturn(WWW w)
 	{
 		yield return w;
+		PopUpLoading.SetActive (false);
 		
 		if (w.error == null)
 		{

@@ -407,7 +407,7 @@ public partial class MenuController : MonoBehaviour
 		
 		
 		
-		if (wString != "False") {
+		if (w.error == null && wString != "False") {
 			int newgold = int.Parse (golder.GetComponent<TextMesh> ().text) - int.Parse(w.text);
 			golder.GetComponent<TextMesh> ().text = newgold.ToString ();
 
@@ -422,7 +422,7 @@ public partial class MenuController : MonoBehaviour
 			
 			OkUp.SetActive(true);	
 			LoadingUpgrade.SetActive(false);
-			NotenouthMoney.SetActive(true);
+			NotenouthMoney.SetActive(w.error == null);
 		}
 	}
 

@@ -31,6 +31,11 @@ public partial class MenuController : MonoBehaviour {
 		{
 			StartCoroutine(ChatBoxo());
 		}
+		else
+		{
+			ChatBoxLoading.SetActive(false);
+			ChatBan.SetActive(true);
+		}
 	}	
 	
 	IEnumerator ChatSender ()
@@ -71,6 +76,11 @@ public partial class MenuController : MonoBehaviour {
 				ChatBoxLoading.SetActive(false);
 			}
 			
+		}
+		else if (PChat == 0)
+		{
+			ChatBoxLoading.SetActive(false);
+			ChatReplay.SetActive(true);
 		}
 	}
 	
