@@ -124,10 +124,9 @@ public partial class MenuController : MonoBehaviour {
 					team2malekiyat.GetComponent<TextMesh>().text=GetDataValue(items [0], "ballown_b : ");
 					team2logo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue(items [0], "team_b_logo : "))] as Texture;
 
-					// This compares with the name saved by an earlier login, because "name" is
-					// only updated further down. On a first login, or after a rename, the stored
-					// name may not match and the player counts as team 2.
-					if(GetDataValue(items [0], "team_a_name : ")==PlayerPrefs.GetString("name")){
+					// This compares with the team name of this reply, which "name" only stores
+					// further down; a player who is not team A counts as team 2.
+					if(GetDataValue(items [0], "team_a_name : ")==GetDataValue(items [0], "Name : ")){
 						PlayerPrefs.SetInt("MyTeamInLastGame",1);
 					}else{
 						PlayerPrefs.SetInt("MyTeamInLastGame",2);
@@ -156,22 +155,22 @@ public partial class MenuController : MonoBehaviour {
 
 					t2.GetComponent<TextMesh>().text=Fa.faConvert(GetDataValue(items [0], "nameteam1 : "));
 					t2.GetComponentInChildren<Text>().text=GetDataValue(items [0], "nameteam1 : ");
-					// Rank is the first table row whose name equals the stored player name; a name
+					// Rank is the first table row whose name equals the player's team name; a name
 					// missing from rows 1 to 7 gives rank 8, even if it is not in row 8. Like the
-					// last-match check, this uses the name from the previous login.
-					if(PlayerPrefs.GetString("name")==GetDataValue(items [0], "nameteam1 : ")){
+					// last-match check, this uses the name from this reply.
+					if(GetDataValue(items [0], "Name : ")==GetDataValue(items [0], "nameteam1 : ")){
 						PlayerPrefs.SetInt("leaguerank",1);
-					}else if (PlayerPrefs.GetString("name")==GetDataValue(items [0], "nameteam2 : ")){
+					}else if (GetDataValue(items [0], "Name : ")==GetDataValue(items [0], "nameteam2 : ")){
 						PlayerPrefs.SetInt("leaguerank",2);
-					}else if (PlayerPrefs.GetString("name")==GetDataValue(items [0], "nameteam3 : ")){
+					}else if (GetDataValue(items [0], "Name : ")==GetDataValue(items [0], "nameteam3 : ")){
 						PlayerPrefs.SetInt("leaguerank",3);
-					}else if (PlayerPrefs.GetString("name")==GetDataValue(items [0], "nameteam4 : ")){
+					}else if (GetDataValue(items [0], "Name : ")==GetDataValue(items [0], "nameteam4 : ")){
 						PlayerPrefs.SetInt("leaguerank",4);
-					}else if (PlayerPrefs.GetString("name")==GetDataValue(items [0], "nameteam5 : ")){
+					}else if (GetDataValue(items [0], "Name : ")==GetDataValue(items [0], "nameteam5 : ")){
 						PlayerPrefs.SetInt("leaguerank",5);
-					}else if (PlayerPrefs.GetString("name")==GetDataValue(items [0], "nameteam6 : ")){
+					}else if (GetDataValue(items [0], "Name : ")==GetDataValue(items [0], "nameteam6 : ")){
 						PlayerPrefs.SetInt("leaguerank",6);
-					}else if (PlayerPrefs.GetString("name")==GetDataValue(items [0], "nameteam7 : ")){
+					}else if (GetDataValue(items [0], "Name : ")==GetDataValue(items [0], "nameteam7 : ")){
 						PlayerPrefs.SetInt("leaguerank",7);
 					}else {
 						PlayerPrefs.SetInt("leaguerank",8);
@@ -368,8 +367,8 @@ public partial class MenuController : MonoBehaviour {
 					PlayerPrefs.SetString("team1name",GetDataValue(items [0], "teama : "));
 					PlayerPrefs.SetString("team2name",GetDataValue(items [0], "teamb : "));
 					PlayerPrefs.SetString("gametime",GetDataValue(items [0], "startdate : "));
-					// The new name is stored here, after the last-match and league checks above
-					// have already compared against the old one.
+					// The new name is stored here; the last-match and league checks above read it
+					// from the reply.
 					PlayerPrefs.SetString("name",GetDataValue(items [0], "Name : "));
 					PlayerPrefs.SetInt("score",int.Parse(GetDataValue(items [0], "score : ")));
 					PlayerPrefs.SetInt("rank",int.Parse(GetDataValue(items [0], "rank : ")));
