@@ -2326,6 +2326,7 @@ private IEnumerator tapManager()
 					// The avatar choice is stored as 1 to 30 under the "img" key, and UpGame then
 					// sends it.
 					PlayerPrefs.SetInt("img" , 1);
+					truimg=true;
 					PopIMG.SetActive(false);
 					StartCoroutine(UpGame());
 					break;
