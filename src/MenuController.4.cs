@@ -164,7 +164,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField ("type", "ChoiseCaptain");								//Send Type For Change Captain
 		form.AddField ("sec", "YOUR_SECRET_TOKEN");								//Send Token
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);		//Send All Info
+		WWW w = new WWW ("https://game-server.example/signin.php", form);		//Send All Info
 
 		StartCoroutine(ChoiseCaptainReturn(w));									//Return
 	}
@@ -367,7 +367,7 @@ public partial class MenuController : MonoBehaviour {
 
 
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);
+		WWW w = new WWW ("https://game-server.example/signin.php", form);
 
 		StartCoroutine(stadiumdetailsupReturn(w));
 
@@ -375,6 +375,7 @@ public partial class MenuController : MonoBehaviour {
 	//function stadiumdetailsupReturn(WWW w)
 	IEnumerator stadiumdetailsupReturn(WWW w){
 		yield return w;
+		if (w.error != null) stadiumdetailUp = 0;
 		StartCoroutine(StadiumPopUpLoadinger());
 	}
 	//Stader Level Up
@@ -390,7 +391,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField ("sec", "YOUR_SECRET_TOKEN");
 
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);
+		WWW w = new WWW ("https://game-server.example/signin.php", form);
 
 		StartCoroutine(StadiumPopUpLoadingerReturn(w));
 
@@ -410,10 +411,11 @@ public partial class MenuController : MonoBehaviour {
 		LOading.SetActive (false);
 		StadiumPopUpMain.SetActive (false);
 		StadiumTicket.SetActive (false);
+		StadiumPopUpLoading.SetActive (false);
 
 		string wString = w.text;
 		items =  wString.Split(';');
-		if (wString != "False!") {
+		if (w.error == null && wString != "False!") {
 
 
 			if (stadiumdetailUp == 1) {
@@ -602,7 +604,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField ("type", "TarkibPopUped");
 		form.AddField ("sec", "YOUR_SECRET_TOKEN");
 
-		WWW w = new WWW ("http://game-server.example/signin.php", form);
+		WWW w = new WWW ("https://game-server.example/signin.php", form);
 
 		StartCoroutine(TarkibPopUpedReturn(w));
 	}

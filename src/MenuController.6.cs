@@ -17,7 +17,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "UserBan");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		StartCoroutine(UserBanReturn(w));
 	}	
 	IEnumerator UserBanReturn(WWW w)
@@ -30,6 +30,11 @@ public partial class MenuController : MonoBehaviour {
 		if(w.error == null)
 		{
 			StartCoroutine(ChatBoxo());
+		}
+		else
+		{
+			ChatBoxLoading.SetActive(false);
+			ChatBan.SetActive(true);
 		}
 	}	
 	
@@ -47,7 +52,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "ChatSend");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		StartCoroutine(ChatSenderReturn(w));
 	}
 	
@@ -71,6 +76,11 @@ public partial class MenuController : MonoBehaviour {
 				ChatBoxLoading.SetActive(false);
 			}
 			
+		}
+		else if (PChat == 0)
+		{
+			ChatBoxLoading.SetActive(false);
+			ChatReplay.SetActive(true);
 		}
 	}
 	
@@ -96,7 +106,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "CellPlayer");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		StartCoroutine(cellplayerReturn(w));
 		
 		TarkibLoading.SetActive(true);
@@ -590,7 +600,7 @@ public partial class MenuController : MonoBehaviour {
 		form.AddField("type", "DeletPlayer");
 		form.AddField("sec", "SERVER_SECRET_PLACEHOLDER");
 		
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		
 		StartCoroutine(DeletPlayerReturn(w));
 	}

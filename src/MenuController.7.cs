@@ -2326,6 +2326,7 @@ private IEnumerator tapManager()
 					// The avatar choice is stored as 1 to 30 under the "img" key, and UpGame then
 					// sends it.
 					PlayerPrefs.SetInt("img" , 1);
+					truimg=true;
 					PopIMG.SetActive(false);
 					StartCoroutine(UpGame());
 					break;
@@ -2579,7 +2580,7 @@ private IEnumerator tapManager()
 
 				case "UpdateBTN": // -> gerenciador de objetos
 					playSfx(tapSfx);
-					Application.OpenURL("http://downloads.example/media/app/Mr.Coach.apk");
+					Application.OpenURL("https://downloads.example/media/app/Mr.Coach.apk");
 					break;
 
 				case "StartTelegram": // -> gerenciador de objetos

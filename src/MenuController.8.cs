@@ -146,13 +146,16 @@ public partial class MenuController : MonoBehaviour {
             form.AddField("type", "CreatCuPComplete");
             form.AddField("sec", "YOUR_SHARED_SECRET");
 
-            WWW w = new WWW("http://game-server.example/signin.php", form);
+            WWW w = new WWW("https://game-server.example/signin.php", form);
             StartCoroutine(CreatCuPCompleteviEW(w));
         }
     }
     IEnumerator CreatCuPCompleteviEW(WWW w)
     {
         yield return w;
+        PopUpCreatCupLoading.SetActive(false);
+        PopUpCreatCupBox.SetActive(true);
+        PlayerCupCreate.SetActive(true);
         if (w.error == null)
         {
             string wString = w.text;
@@ -212,7 +215,7 @@ public partial class MenuController : MonoBehaviour {
             form.AddField("type", "LoGUser");
             form.AddField("sec", "YOUR_SHARED_SECRET");
 
-            WWW w = new WWW("http://game-server.example/signin.php", form);
+            WWW w = new WWW("https://game-server.example/signin.php", form);
             Foo = 0;
             StartCoroutine(LoGviEW(w));
         }

@@ -166,6 +166,12 @@ namespace Tests
 			S.Click("MenuController.CreatCuPComplete");
 			Assert.Equal(0, Sent("CreatCuPComplete"));
 			S.Type("cupname", "Autumn");
+			SetGold(lions, 1000);
+			S.Click("MenuController.CreatCuPComplete");
+			Assert.True(S.Active("PopUpCreatCupBox") && S.Active("PlayerCupCreate"));
+			Assert.False(S.Active("PopUpCreatCupLoading"));
+			Assert.Equal("1000000", S.Text("golder"));
+			SetGold(lions, State.StartGold);
 			S.Click("MenuController.CreatCuPComplete");
 			Cup cup = S.Server.State.Cups.Single();
 			Assert.Equal("Autumn 32 10000000", cup.Name + " " + cup.Size + " " + cup.Price);
@@ -236,6 +242,11 @@ namespace Tests
 			S.Tap("OkUpST");
 			Assert.True(S.Active("NotEnouthMoney"));
 			Assert.Equal(2, lions.StadiumLevel);
+
+			System.Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:1");
+			S.Tap("StadiumUped");
+			System.Environment.SetEnvironmentVariable("GAME_SERVER_URL", S.ServerUrl);
+			Assert.False(S.Active("StadiumPopUpMain") || S.Active("StadiumPopUpLoading"));
 		}
 
 		[Fact]
