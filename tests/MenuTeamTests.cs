@@ -243,9 +243,7 @@ namespace Tests
 			Assert.True(S.Active("NotEnouthMoney"));
 			Assert.Equal(2, lions.StadiumLevel);
 
-			System.Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:1");
-			S.Tap("StadiumUped");
-			System.Environment.SetEnvironmentVariable("GAME_SERVER_URL", S.ServerUrl);
+			Offline(() => S.Tap("StadiumUped"));
 			Assert.False(S.Active("StadiumPopUpMain") || S.Active("StadiumPopUpLoading"));
 		}
 
