@@ -17,9 +17,14 @@ public partial class Training : MonoBehaviour {
 		// The split runs before the "False!" check. A reply with no ';' still gives a one-element
 		// array, so items[0] always exists.
 		items = wString.Split(';');
-		// A reply of exactly "False!" means there is no squad. The else branch then hides every
-		// panel and shows the notice cell instead.
-		if (wString != "False!") {
+		// A failed request only takes the three loading covers away, so the list can be opened
+		// again. A reply of exactly "False!" means there is no squad. The else branch then hides
+		// every panel and shows the notice cell instead.
+		if (w.error != null) {
+			TrainLoading.SetActive(false);
+			TarkibLoading.SetActive(false);
+			marketloading.SetActive(false);
+		} else if (wString != "False!") {
 			// PlayerCount sizes the scroll area only. The rows further down are driven by the
 			// separate "count : " field.
 			go = int.Parse(GetDataValue(items[0],"PlayerCount :  "));
@@ -86,8 +91,7 @@ public partial class Training : MonoBehaviour {
 				PlayerPrefs.SetInt("opvalue",opvalue);
 				OptionsValue.value = opvalue;
 			}
-			// The error check comes after the layout and dropdown changes above, so those are
-			// applied even when it fails.
+			// A failed request was turned away above, so this check always passes.
 			if (w.error == null) {
 				// The scroll content goes back to the top, so a new list is not shown scrolled to
 				// where the last one was.

@@ -10,14 +10,18 @@ public partial class Training : MonoBehaviour {
 	/// <summary>
 	/// Runs after the request for the selected player's stats has finished. The reply is split on
 	/// ';' and only the first record is read. Nothing is shown if the loading panel was closed
-	/// before the reply arrived.
+	/// before the reply arrived. A failed request only hides the loading panel, and the player
+	/// cannot be trained at the price left from the last one.
 	/// </summary>
 	IEnumerator PlayerInformationReturn(WWW w)
 	{
 		yield return w;
 		string wString = w.text;
 		items = wString.Split(';');
-		if (PlayerInformationLoading.activeSelf == true) {
+		if (w.error != null) {
+			PlayerInformationLoading.SetActive(false);
+			cantrain = 0;
+		} else if (PlayerInformationLoading.activeSelf == true) {
 			PlayerInformationBox.SetActive(true);
 			PlayerInformationLoading.SetActive(false);
 			// The Market and Tarkib checks are separate ifs, not else-if. When both prefs are 1,
@@ -44,7 +48,7 @@ public partial class Training : MonoBehaviour {
 			Information1.transform.localScale = new Vector3(0.83f - Information1ScaleX, Information1.transform.localScale.y, Information1.transform.localScale.z);
 			
 			float Information2e = 100 - ( int.Parse(GetDataValue(items[0], "Information2 : ")));
-			float Information2PositionX = Information2e * 0.0038f ;
+			float Information2PositionX = Information2e * 0.004f ;
 			float Information2ScaleX = Information2e * 0.0083f;
 
 			Information2.transform.localPosition = new Vector3(0.07f - Information2PositionX, 0, 0);

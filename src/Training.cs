@@ -497,8 +497,6 @@ public partial class Training : MonoBehaviour
 	IEnumerator StratTrain()
 	{
 		yield return false;
-		int newgold=int.Parse (golder.GetComponent<TextMesh> ().text) - playertrainprice;
-		golder.GetComponent<TextMesh> ().text = newgold.ToString ();
 		WWWForm form = new WWWForm();
         form.AddField("UserId", PlayerPrefs.GetInt("UserId"));
 		form.AddField("teamid", PlayerPrefs.GetString("teamid"));
@@ -509,6 +507,17 @@ public partial class Training : MonoBehaviour
 		form.AddField("sec", "<api-secret>");
 		//指定服务器的域名和网页
 		WWW w = new WWW("http://game-server.example/signin.php", form);
+		yield return w;
+		if (w.error == null && w.text != "False!")
+		{
+			int newgold=int.Parse (golder.GetComponent<TextMesh> ().text) - playertrainprice;
+			golder.GetComponent<TextMesh> ().text = newgold.ToString ();
+		}
+		else
+		{
+            taeedtext.GetComponent<Text>().text = "خطای اتصال";
+			StartCoroutine(taeedreset());
+		}
 	}
 	IEnumerator kharidreset()
 	{

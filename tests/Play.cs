@@ -1,6 +1,8 @@
 // Test helpers: a fresh session (empty prefs, own server stand-in) for each test, run one at a time.
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Host;
 using Xunit;
 
@@ -17,6 +19,18 @@ namespace Tests
 		protected int Sent(string type)
 		{
 			lock (S.Server.Received) return S.Server.Received.Count(r => r.ContainsKey("type") && r["type"] == type);
+		}
+
+		// Plays a step while the server cannot be reached (a closed port on this machine), as when the network drops.
+		protected void Offline(Action step)
+		{
+			TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+			closed.Start();
+			int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+			closed.Stop();
+			Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + port);
+			try { step(); }
+			finally { Environment.SetEnvironmentVariable("GAME_SERVER_URL", S.ServerUrl); }
 		}
 
 		// A player who registered and named the team earlier opens the menu, which logs in by itself.

@@ -35,12 +35,17 @@ namespace Tests
 		public void Training_prices_the_player_runs_the_bar_and_trains()
 		{
 			Team t = LogInMenu();
+			Offline(() => S.Tap("Training"));
+			Assert.False(S.Active("TrainLoading"));
+			S.Tap("backtomenubuttonTraining");
 			S.Tap("Training");
 			Assert.Equal(1, Sent("TrainList"));
 			Player p = P(S.Text("player1[11]"));
 			Assert.Equal(t.TeamId, p.TeamId);
 			for (int k = 0; k < 10; k++) p.Skills[k] = 45;   // sum 450: doubled
 
+			Offline(() => S.Click("Training.Player1"));
+			Assert.False(S.Active("PlayerInformationLoading") || S.Active("PlayerInformationBox"));
 			S.Click("Training.Player1");
 			Assert.Equal("0", Last("PlayerInformation")["more"]);
 			Assert.Equal("900", S.Text("Prices"));
@@ -53,6 +58,10 @@ namespace Tests
 			Assert.Equal("900", Last("StratTrain")["playertrainprice"]);
 			Assert.Equal(47, p.Skills[1]);
 			Assert.Equal(new Color(0.5f, 0.5f, 0.5f, 1f), S.Obj("player1[10]").GetComponent<RawImage>().color);
+
+			S.Click("Training.Player2");
+			Offline(() => { S.Click("Training.taeed"); S.Wait(20); });
+			Assert.Equal("999100", S.Text("golder"));
 		}
 
 		[Fact]
