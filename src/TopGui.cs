@@ -500,7 +500,7 @@ public class TopGui : MonoBehaviour
 	    form.AddField("teamid",PlayerPrefs.GetString("teamid"));
 	       form.AddField("sec","SECRET_PLACEHOLDER");
 	       
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		   
 		// The response is handled in a separate coroutine, which finishes on its own after this
 		// one ends.
@@ -510,8 +510,8 @@ public class TopGui : MonoBehaviour
 
 	
 	/// <summary>
-	/// Waits for the ranking download and fills the row fields. On a network error nothing changes:
-	/// nitro stays as it was and the list keeps its previous state.
+	/// Waits for the ranking download and fills the row fields. On a network error only the loading
+	/// indicator is hidden: nitro stays as it was and the list keeps its previous state.
 	/// </summary>
 	IEnumerator result(WWW w)
 	{
@@ -1255,6 +1255,10 @@ public class TopGui : MonoBehaviour
 		  }
           
         }
+        else
+        {
+        	loadingTop.SetActive(false);
+        }
        
 	}
 
@@ -1738,8 +1742,9 @@ else
                 
 				// Each row is 0.135 of the screen height below the previous one, starting at 0.2
 				// of the height. For example, with a height of 1000, row 3 starts at 200 + 3 × 135
-				// = 605. The phase check keeps a finger drag over a row from being taken as a tap.
-				if(GUI.Button(new Rect(Screen.width*0.12f, Screen.height*0.2f+(i*Screen.height*0.135f), Screen.width*0.475f, Screen.height*0.125f),btnTexture) && touch.phase != TouchPhase.Moved )
+				// = 605. Row 51's button sits in the top slot, where that row is drawn. The phase
+				// check keeps a finger drag over a row from being taken as a tap.
+				if(GUI.Button(new Rect(Screen.width*0.12f, Screen.height*0.2f+((i == 51 ? 0 : i)*Screen.height*0.135f), Screen.width*0.475f, Screen.height*0.125f),btnTexture) && touch.phase != TouchPhase.Moved )
 				{numing = rankIMG;
 					playSfx(tapSfx);
 					PopUpProfile.transform.position = new Vector3(UnityEngine.Camera.main.transform.position.x,0,-23);
@@ -1816,8 +1821,8 @@ else
 					profilelabl2.GetComponent<TextMesh>().text = labele;
 					profilelabl3.GetComponent<TextMesh>().text = rankLable;
 			}
-			// Row 51 is drawn at offset 0, above row 1, rather than at its own index. Its button
-			// above is still placed at i = 51.
+			// Row 51 is drawn at offset 0, above row 1, rather than at its own index, like its
+			// button above.
 			if(i == 51)
 			{
 				// RankT is the position shown for row 51 in place of its index.
@@ -1903,7 +1908,7 @@ IEnumerator ShowProfile()
 		{
 			yield return false;
 			// The loading box replaces the popup content until the reply arrives. On an error or a
-			// "FALSE" reply the loading box stays up.
+			// "FALSE" reply the loading box is hidden and the content stays hidden.
 			PopUpLoading.SetActive(true);
 			PopUpBox.SetActive(false);
 			WWWForm form = new WWWForm();
@@ -1912,7 +1917,7 @@ IEnumerator ShowProfile()
 	        form.AddField("type","ProfileView");
 	       form.AddField("sec","SECRET_PLACEHOLDER");
 	       
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		   
 		StartCoroutine(ShowProfileReturn(w));
 		}
@@ -2044,6 +2049,14 @@ IEnumerator ShowProfile()
 				employ5.GetComponent<TextMesh>().text = (GetDataValue(items[0], "Empoly5Level : "));
 				employ6.GetComponent<TextMesh>().text = (GetDataValue(items[0], "Empoly6Level : "));
 			}
+			else
+			{
+				PopUpLoading.SetActive(false);
+			}
+          }
+          else
+          {
+          	PopUpLoading.SetActive(false);
           }
 	}
     
