@@ -55,6 +55,7 @@ public class Report : MonoBehaviour {
 	int seconds;
 	int minutes;
 	int ig;
+	IEnumerator ResetImg;
 	void OnEnable () {	
 		ig = 0;
 		I = 0;
@@ -136,8 +137,8 @@ public class Report : MonoBehaviour {
 						TeamBGoal.GetComponent<TextMesh>().text = GoalTwo.ToString();
 					}
 
-					StopCoroutine(ResetEventImg());
-					StartCoroutine(ResetEventImg());	
+					if (ResetImg != null) StopCoroutine(ResetImg);
+					StartCoroutine(ResetImg = ResetEventImg());	
 					GameEvent.GetComponent<MeshRenderer>().material.mainTexture = Goal;					
 					playSfx(Goale);
 				}
@@ -149,29 +150,29 @@ public class Report : MonoBehaviour {
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 7) {
 
 					
-					StopCoroutine(ResetEventImg());
-					StartCoroutine(ResetEventImg());	
+					if (ResetImg != null) StopCoroutine(ResetImg);
+					StartCoroutine(ResetImg = ResetEventImg());	
 					GameEvent.GetComponent<MeshRenderer>().material.mainTexture = YellowCard;					
 				}
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 8 || Int32.Parse (GetDataValue (items[0], EvNume)) == 26) {
 
 					
-					StopCoroutine(ResetEventImg());
-					StartCoroutine(ResetEventImg());	
+					if (ResetImg != null) StopCoroutine(ResetImg);
+					StartCoroutine(ResetImg = ResetEventImg());	
 					GameEvent.GetComponent<MeshRenderer>().material.mainTexture = RedCard;					
 				}
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 9) {
 
 					
-					StopCoroutine(ResetEventImg());
-					StartCoroutine(ResetEventImg());	
+					if (ResetImg != null) StopCoroutine(ResetImg);
+					StartCoroutine(ResetImg = ResetEventImg());	
 					GameEvent.GetComponent<MeshRenderer>().material.mainTexture = Foul;					
 				}
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 10) {
 
 					
-					StopCoroutine(ResetEventImg());
-					StartCoroutine(ResetEventImg());	
+					if (ResetImg != null) StopCoroutine(ResetImg);
+					StartCoroutine(ResetImg = ResetEventImg());	
 					GameEvent.GetComponent<MeshRenderer>().material.mainTexture = Offside;					
 				}
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 12) {
@@ -192,8 +193,8 @@ public class Report : MonoBehaviour {
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 36) {
 
 					
-					StopCoroutine(ResetEventImg());
-					StartCoroutine(ResetEventImg());	
+					if (ResetImg != null) StopCoroutine(ResetImg);
+					StartCoroutine(ResetImg = ResetEventImg());	
 					GameEvent.GetComponent<MeshRenderer>().material.mainTexture = Masdoom;					
 				}
 				/////// Start Reporter ///////
@@ -206,6 +207,11 @@ public class Report : MonoBehaviour {
 
 
 			}
+		} else {
+			// A failed request brings the start button back; starting again enables this object anew.
+			PupUpReportLoading.SetActive(false);
+			StartGame.SetActive(true);
+			gameObject.SetActive(false);
 		}
 	}
 	IEnumerator ResetEventImg(){

@@ -142,6 +142,8 @@ namespace Tests
 		{
 			LogInMenu();
 			S.Tap("GameReportButton");
+			Offline(() => S.Tap("StartReport"));
+			Assert.True(S.Active("StartGamer"));
 			S.Tap("StartReport");
 			S.Wait(15);
 			Assert.Equal("2", S.Text("TeamAGoal"));
