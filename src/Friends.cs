@@ -115,11 +115,11 @@ public class Friends : MonoBehaviour
             F3 = GetDataValue(items[0], "F3 : ");
             F4 = GetDataValue(items[0], "F4 : ");
             F5 = GetDataValue(items[0], "F5 : ");
-            if (F1 != "...") { PlayerPrefs.SetInt("F1", 1); }
-            if (F2 != "...") { PlayerPrefs.SetInt("F2", 2); }
-            if (F3 != "...") { PlayerPrefs.SetInt("F3", 3); }
-            if (F4 != "...") { PlayerPrefs.SetInt("F4", 4); }
-            if (F5 != "...") { PlayerPrefs.SetInt("F5", 5); }
+            if (F1 != "...") { PlayerPrefs.SetInt("F1", 1); } else { PlayerPrefs.SetInt("F1", 0); }
+            if (F2 != "...") { PlayerPrefs.SetInt("F2", 2); } else { PlayerPrefs.SetInt("F2", 0); }
+            if (F3 != "...") { PlayerPrefs.SetInt("F3", 3); } else { PlayerPrefs.SetInt("F3", 0); }
+            if (F4 != "...") { PlayerPrefs.SetInt("F4", 4); } else { PlayerPrefs.SetInt("F4", 0); }
+            if (F5 != "...") { PlayerPrefs.SetInt("F5", 5); } else { PlayerPrefs.SetInt("F5", 0); }
             PlayerPrefs.SetString("Fr1", F1);
             PlayerPrefs.SetString("Fr2", F2);
             PlayerPrefs.SetString("Fr3", F3);
@@ -352,7 +352,8 @@ public class Friends : MonoBehaviour
                     else
                     {
                         GameObject.Find("TrueGame").GetComponent<MeshRenderer>().enabled = false;
-                        GameObject.Find("NotMony").GetComponent<MeshRenderer>().enabled = true;
+                        NotMony.SetActive(true);
+                        NotMony.GetComponent<MeshRenderer>().enabled = true;
                     }
                     break;
                 case "FalseGame":

@@ -317,6 +317,8 @@ public class Top : MonoBehaviour
 				rank09.GetComponent<TextMesh>().text = Fa.faConvert(name09);
 
 				rank010.GetComponent<TextMesh>().text = Fa.faConvert(name010);
+				} else {
+				Destroy(GameObject.FindGameObjectWithTag("loading"));
 				}
 
 		}

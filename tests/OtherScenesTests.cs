@@ -76,6 +76,8 @@ namespace Tests
 			Assert.Equal("500", S.Text("playerMoney"));
 			Assert.Equal("cat", S.Text("rank1"));
 			Assert.Equal("...", S.Text("rank2"));
+			Offline(() => S.Tap("Top_weck"));
+			Assert.Null(GameObject.FindGameObjectWithTag("loading"));
 
 			S.Tap("Top_weck");
 			Assert.True(S.Active("weckimg"));
@@ -144,7 +146,7 @@ namespace Tests
 		[Fact]
 		public void Friend_invites_are_answered_and_can_be_switched_off()
 		{
-			Player("ali");
+			Player("ali").Friends[0] = "bob";
 			lock (S.Server.State) S.Server.State.Games.Add(new OnlineGame { Hash = "7", Friendly = true, P1 = "cat", OtherUser = "ali" });
 			S.Load("Friends");
 			Assert.True(S.Active("ClickFriends"));
@@ -165,6 +167,11 @@ namespace Tests
 			PlayerPrefs.SetInt("GOLD", 5);
 			S.Tap("TrueGame");
 			Assert.True(S.Obj("NotMony").GetComponent<MeshRenderer>().enabled);
+			S.Tap("Status1 (1)");
+			S.Tap("BackFriend");
+			Assert.False(S.Active("NotMony"));
+			S.Tap("TrueGame");
+			Assert.True(S.Active("NotMony") && S.Obj("NotMony").GetComponent<MeshRenderer>().enabled);
 			PlayerPrefs.SetInt("GOLD", gold);
 			S.Tap("TrueGame");
 			Assert.Contains("scene: WaitForOnline-c#", S.Output);
