@@ -228,9 +228,10 @@ forme.AddField("user", PlayerPrefs.GetString("meusername"));
 forme.AddField("pass", PlayerPrefs.GetString("usepass"));
 forme.AddField("type", "upcover");
 forme.AddField("sec", "YOUR_API_SECRET");
-WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", forme);
+WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", forme);
+yield return w;
+if (w.error == null) PlayerPrefs.SetInt("Cover", 1);
 }
-PlayerPrefs.SetInt("Cover", 1);
 
 
 yield return new WaitForSeconds(.5f);
@@ -245,12 +246,13 @@ int heig = Mathf.FloorToInt(heiger);
 
                     yield return new WaitForEndOfFrame();
                     Texture2D xtures = new Texture2D(wide, heig, TextureFormat.RGB24,false);
-					xtures.ReadPixels(new Rect(Screen.width * 0.415f, Screen.height * 0.42f, Screen.width * 0.4f,Screen.height * .3f), 0,0);
+					xtures.ReadPixels(new Rect(Screen.width * 0.415f, Screen.height * 0.42f, wide, heig), 0,0);
                     
                     xtures.Apply();
 					Texture2D newScreenshot = ScaleTexture( xtures, 80, 80);
                     byte[] bytes = newScreenshot.EncodeToJPG();
                    Object.Destroy(xtures);
+                   Object.Destroy(newScreenshot);
                    
 					
 				
