@@ -25,6 +25,7 @@ public class Composition : MonoBehaviour {
 	public AudioClip tapSfx;
 
 	public GameObject CanTap;
+	private IEnumerator resetMode;
 	void OnEnable () {
 		StartCoroutine (ChangeCompositionS ());
 	}
@@ -309,8 +310,8 @@ public class Composition : MonoBehaviour {
 	}
 	/// <summary>
 	/// Hides the CanTap object one second after ChangeComposition shows it. If ChangeComposition is
-	/// called again within that second, each call starts its own timer, so the first timer to
-	/// expire hides the object early.
+	/// called again within that second, the earlier timer is stopped, so the last change gets its
+	/// full second.
 	/// </summary>
 	IEnumerator ResetMode () {
 		// WaitForSeconds uses scaled time, so with Time.timeScale at 0 this never resumes and
@@ -327,7 +328,8 @@ public class Composition : MonoBehaviour {
 		// CanTap is turned on for one second while the change takes effect. This method does not
 		// read its state, so repeated calls still re-apply the formation.
 		CanTap.SetActive (true);
-		StartCoroutine (ResetMode ());
+		if (resetMode != null) StopCoroutine (resetMode);
+		StartCoroutine (resetMode = ResetMode ());
 		// The label text is read as-is and is not written back to PlayerPrefs here. The next
 		// OnEnable therefore reapplies whatever "FormType" holds. Compositioned must have a Text
 		// component, or GetComponent returns null and reading .text throws.
