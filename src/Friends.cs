@@ -87,7 +87,7 @@ public class Friends : MonoBehaviour
             form.AddField("user", how);
             form.AddField("type", "Friends");
             form.AddField("sec", "YOUR_API_SECRET");
-            WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+            WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
             StartCoroutine(Friend(w));
             yield return false;
         }
@@ -199,7 +199,7 @@ public class Friends : MonoBehaviour
                     form.AddField("number", numberfriend);
                     form.AddField("type", "insertfriend");
                     form.AddField("sec", "YOUR_API_SECRET");
-                    WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+                    WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
                     StartCoroutine(resultinfriend(w));
                 }
             }
@@ -272,7 +272,7 @@ public class Friends : MonoBehaviour
         form.AddField("user", PlayerPrefs.GetString("meusername"));
         form.AddField("type", "checkmyFriendgame");
         form.AddField("sec", "YOUR_API_SECRET");
-        WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+        WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
         StartCoroutine(resultGrounder(w));
     }
 
@@ -307,7 +307,7 @@ public class Friends : MonoBehaviour
         }
         form.AddField("type", "checkmyFriendstatus");
         form.AddField("sec", "YOUR_API_SECRET");
-        WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+        WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
         yield return false;
     }
 
@@ -602,7 +602,7 @@ public class Friends : MonoBehaviour
             form.AddField("number", value);
             form.AddField("type", "delfriend");
             form.AddField("sec", "YOUR_API_SECRET");
-            WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+            WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
             StartCoroutine(resultdelfriend(w));
         }
     }

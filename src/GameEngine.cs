@@ -29,7 +29,7 @@ public class GameEngine : MonoBehaviour {
 form.AddField("user", PlayerPrefs.GetString("meusername"));
 form.AddField("type", "checkmyFriendgame");
 form.AddField("sec", "YOUR_API_SECRET");
-WWW w = new WWW("http://game-server.example/PhosPhor/ItemsData.php", form);
+WWW w = new WWW("https://game-server.example/PhosPhor/ItemsData.php", form);
 StartCoroutine(resultGrounder(w));
 		
 	}

@@ -90,7 +90,7 @@ public class Report : MonoBehaviour {
 		form.AddField("MatchId", PlayerPrefs.GetInt("MatchId"));
 		form.AddField("type", "Report");
 		form.AddField("sec", "YOUR_API_SECRET");
-		WWW w = new WWW("http://club-host.example/signin.php", form);
+		WWW w = new WWW("https://club-host.example/signin.php", form);
 		StartCoroutine(ReporterReturn(w));
 	}
 	IEnumerator ReporterReturn (WWW w){

@@ -230,7 +230,7 @@ public class Top : MonoBehaviour
 				form.AddField ("type", "TopDay");
 			}
 			form.AddField ("sec","YOUR_API_SECRET");
-			WWW w = new WWW ("http://game-server.example/PhosPhor/ItemsData.php",form);
+			WWW w = new WWW ("https://game-server.example/PhosPhor/ItemsData.php",form);
 
 			StartCoroutine (result (w));
 		}

@@ -255,7 +255,7 @@ public partial class Training : MonoBehaviour
 			form.AddField("type", "TrainList");
 		}
 		form.AddField("sec", "YOUR_SECRET_HERE");
-		WWW w = new WWW("http://game.example/signin.php", form);
+		WWW w = new WWW("https://game.example/signin.php", form);
 		StartCoroutine(TrainListReturn(w));
 	}
 }

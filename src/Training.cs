@@ -198,7 +198,7 @@ public partial class Training : MonoBehaviour
         form.AddField("type", "SabteTarkibe");
         form.AddField("sec", "<api-secret>");
         //指定服务器的域名和网页
-        WWW w = new WWW("http://game-server.example/signin.php", form);
+        WWW w = new WWW("https://game-server.example/signin.php", form);
         //携带表单返回信息
         StartCoroutine(SabteTarkibeReturn(w));
     }
@@ -465,7 +465,7 @@ public partial class Training : MonoBehaviour
 		form.AddField("type", "kharidebazikon");
 		form.AddField("sec", "<api-secret>");
 		//指定服务器的域名和网页
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		//携带表单返回信息
 		StartCoroutine (kharidebazikonReturn (w));
 	}
@@ -506,7 +506,7 @@ public partial class Training : MonoBehaviour
 		form.AddField("type", "StratTrain");
 		form.AddField("sec", "<api-secret>");
 		//指定服务器的域名和网页
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		yield return w;
 		if (w.error == null && w.text != "False!")
 		{
@@ -562,7 +562,7 @@ public partial class Training : MonoBehaviour
         form.AddField("type", "PlayerInformation");
 		form.AddField("sec", "<api-secret>");
 		//指定服务器的域名和网页
-		WWW w = new WWW("http://game-server.example/signin.php", form);
+		WWW w = new WWW("https://game-server.example/signin.php", form);
 		//携带表单返回信息
 		StartCoroutine (PlayerInformationReturn (w));
 	}
