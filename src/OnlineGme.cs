@@ -256,8 +256,9 @@ public class OnlineGme : MonoBehaviour {
 
     private string GetDataValue(string data, string index)
 {
-    if (data.IndexOf(index) < 0) return string.Empty;
-    string value = data.Substring(data.IndexOf(index)+index.Length);
+    int at = data.IndexOf(index);
+    if (at < 0) return string.Empty;
+    string value = data.Substring(at+index.Length);
     if (value.Contains("|")) value = value.Remove(value.IndexOf("|"));
     return value;
 }

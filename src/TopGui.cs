@@ -1929,6 +1929,7 @@ IEnumerator ShowProfile()
 	IEnumerator ShowProfileReturn(WWW w)
 	{
 		yield return w;
+		PopUpLoading.SetActive(false);
 		if(w.error == null){	
 		string wString = w.text;
 		items = wString.Split(";"[0]);
@@ -2049,14 +2050,6 @@ IEnumerator ShowProfile()
 				employ5.GetComponent<TextMesh>().text = (GetDataValue(items[0], "Empoly5Level : "));
 				employ6.GetComponent<TextMesh>().text = (GetDataValue(items[0], "Empoly6Level : "));
 			}
-			else
-			{
-				PopUpLoading.SetActive(false);
-			}
-          }
-          else
-          {
-          	PopUpLoading.SetActive(false);
           }
 	}
     
