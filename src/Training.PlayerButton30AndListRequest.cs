@@ -151,7 +151,7 @@ public partial class Training : MonoBehaviour
 			}else{cantrain = 1;
 										playernumber =30;}
 			
-			ActiveTrainPlayer =ActiveTrainPlayer = int.Parse(player30[11].GetComponent<Text> ().text);
+			ActiveTrainPlayer = int.Parse(player30[11].GetComponent<Text> ().text);
 			player1[12].SetActive(false);
 			player30[12].SetActive(true);
 			player3[12].SetActive(false);

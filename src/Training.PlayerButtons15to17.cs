@@ -242,7 +242,7 @@ public partial class Training : MonoBehaviour {
 					cantrain=1;
 				}
 				
-				ActiveTrainPlayer = ActiveTrainPlayer= int.Parse(player15[11].GetComponent<Text>().text);
+				ActiveTrainPlayer = int.Parse(player15[11].GetComponent<Text>().text);
 
 				// Exactly one highlight stays on across slots 1 to 30. This list must name every
 				// other slot, or an old highlight stays visible.
@@ -495,7 +495,7 @@ public partial class Training : MonoBehaviour {
 					cantrain=1;
 				}
 				
-				ActiveTrainPlayer = ActiveTrainPlayer= int.Parse(player16[11].GetComponent<Text>().text);
+				ActiveTrainPlayer = int.Parse(player16[11].GetComponent<Text>().text);
 
 				// Turn off every other slot's highlight so only slot 16 is shown as selected.
 				player1[12].SetActive(false);
@@ -745,7 +745,7 @@ public partial class Training : MonoBehaviour {
 					cantrain=1;
 				}
 				
-				ActiveTrainPlayer = ActiveTrainPlayer= int.Parse(player17[11].GetComponent<Text>().text);
+				ActiveTrainPlayer = int.Parse(player17[11].GetComponent<Text>().text);
 
 				// Clear all 30 highlights except slot 17's. A slot left out of this list would
 				// keep showing as selected.

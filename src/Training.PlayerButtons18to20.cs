@@ -297,7 +297,7 @@ public partial class Training : MonoBehaviour {
 			}
 			
 			// Re-reads the same id text, so ActiveTrainPlayer equals playerId.
-			ActiveTrainPlayer=ActiveTrainPlayer=int.Parse(player18[11].GetComponent<Text>().text);
+			ActiveTrainPlayer=int.Parse(player18[11].GetComponent<Text>().text);
 			
 			//TRAIN
 			
@@ -639,7 +639,7 @@ public partial class Training : MonoBehaviour {
 				cantrain=1;
 			}
 			
-			ActiveTrainPlayer=ActiveTrainPlayer=int.Parse(player19[11].GetComponent<Text>().text);
+			ActiveTrainPlayer=int.Parse(player19[11].GetComponent<Text>().text);
 			
 			//TRAIN
 			
@@ -979,7 +979,7 @@ public partial class Training : MonoBehaviour {
 				cantrain=1;
 			}
 			
-			ActiveTrainPlayer=ActiveTrainPlayer=int.Parse(player20[11].GetComponent<Text>().text);
+			ActiveTrainPlayer=int.Parse(player20[11].GetComponent<Text>().text);
 			
 			//TRAIN
 			

@@ -256,7 +256,7 @@ public partial class Training : MonoBehaviour
 			cantrain=1;
 		}
 	
-	ActiveTrainPlayer=ActiveTrainPlayer=int.Parse(player21[11].GetComponent<Text>().text);
+	ActiveTrainPlayer=int.Parse(player21[11].GetComponent<Text>().text);
 		
 		// Exactly one of the thirty slots shows the highlight at index 12. This list must name
 		// every slot, with only the tapped one set active.
@@ -514,7 +514,7 @@ public partial class Training : MonoBehaviour
 			cantrain=1;
 		}
 	
-	ActiveTrainPlayer=ActiveTrainPlayer=int.Parse(player22[11].GetComponent<Text>().text);
+	ActiveTrainPlayer=int.Parse(player22[11].GetComponent<Text>().text);
 		
 		// Only slot 22 stays highlighted.
 		player1[12].SetActive(false);
@@ -771,7 +771,7 @@ public partial class Training : MonoBehaviour
 			cantrain=1;
 		}
 	
-	ActiveTrainPlayer=ActiveTrainPlayer=int.Parse(player23[11].GetComponent<Text>().text);
+	ActiveTrainPlayer=int.Parse(player23[11].GetComponent<Text>().text);
 		
 		// Only slot 23 stays highlighted.
 		player1[12].SetActive(false);

@@ -253,7 +253,7 @@ public partial class Training : MonoBehaviour
 			
 			
 			// ActiveTrainPlayer takes the same id that was parsed into playerId above.
-			ActiveTrainPlayer = ActiveTrainPlayer = int.Parse(player24[11].GetComponent<Text>().text);
+			ActiveTrainPlayer = int.Parse(player24[11].GetComponent<Text>().text);
 			
 			// Only this row's highlight, index 12, stays on. Every other row from 1 to 30 is
 			// turned off so a single player appears selected.
@@ -514,7 +514,7 @@ public partial class Training : MonoBehaviour
 			}
 		
 		
-		ActiveTrainPlayer = ActiveTrainPlayer = int.Parse(player25[11].GetComponent<Text>().text);
+		ActiveTrainPlayer = int.Parse(player25[11].GetComponent<Text>().text);
 		
 		// Only row 25 keeps its highlight.
 		player1[12].SetActive (false);	
@@ -763,7 +763,7 @@ public partial class Training : MonoBehaviour
 			}
 		
 		
-		ActiveTrainPlayer = ActiveTrainPlayer = int.Parse(player26[11].GetComponent<Text>().text);
+		ActiveTrainPlayer = int.Parse(player26[11].GetComponent<Text>().text);
 		
 		// Only row 26 keeps its highlight.
 		player1[12].SetActive (false);	

@@ -188,7 +188,7 @@ public partial class Training : MonoBehaviour
 			// Exactly one squad highlight (child 12) stays on: this slot's is turned on and all
 			// the other 29 slots are turned off, with this slot's line sitting where player2's
 			// would be and player2 listed near the end.
-			ActiveTrainPlayer = ActiveTrainPlayer = int.Parse(player27[11].GetComponent<Text>().text);						
+			ActiveTrainPlayer = int.Parse(player27[11].GetComponent<Text>().text);						
 			player1[12].SetActive(false);
 			player27[12].SetActive(true);
 			player3[12].SetActive(false);
@@ -369,7 +369,7 @@ public partial class Training : MonoBehaviour
 				cantrain = 1;
 			}			
 			// Only slot 28's highlight stays active after this block.
-			ActiveTrainPlayer = ActiveTrainPlayer = int.Parse(player28[11].GetComponent<Text>().text);						
+			ActiveTrainPlayer = int.Parse(player28[11].GetComponent<Text>().text);						
 			player1[12].SetActive(false);
 			player28[12].SetActive(true);
 			player3[12].SetActive(false);
@@ -550,7 +550,7 @@ public partial class Training : MonoBehaviour
 				cantrain = 1;
 			}			
 			// Only slot 29's highlight stays active after this block.
-			ActiveTrainPlayer = ActiveTrainPlayer = int.Parse(player29[11].GetComponent<Text>().text);						
+			ActiveTrainPlayer = int.Parse(player29[11].GetComponent<Text>().text);						
 			player1[12].SetActive(false);
 			player29[12].SetActive(true);
 			player3[12].SetActive(false);
