@@ -27,32 +27,32 @@ public partial class Training : MonoBehaviour {
 		} else if (wString != "False!") {
 			// PlayerCount sizes the scroll area only. The rows further down are driven by the
 			// separate "count : " field.
-			go = int.Parse(GetDataValue(items[0],"PlayerCount :  "));
+			rowCount = int.Parse(GetDataValue(items[0],"PlayerCount :  "));
 			// Only thirty rows (player1 to player30) exist, so the layout never grows past thirty
 			// entries.
-			if (go > 30) {
-				go = 30;
+			if (rowCount > 30) {
+				rowCount = 30;
 			}
 			// The market view starts from a taller content base (40 against 0) and a lower anchor
 			// (280 against 300).
 			if (PlayerPrefs.GetInt("Market") == 1) {
-				goo = 40;
-				gow = 280;
+				contentHeight = 40;
+				listAnchorY = 280;
 			} else {
-				goo = 0;
-				gow = 300;
+				contentHeight = 0;
+				listAnchorY = 300;
 			}
 			// Each player adds 26 to the anchor's Y. For example, 30 players outside the market
 			// give 300 + 780 = 1080, and in the market 280 + 780 = 1060.
-			gow +=  (go * 26);
+			listAnchorY += rowCount * 26;
 			// Each row takes 52 units of content height. For example, 30 players give 1560 outside
 			// the market and 40 + 1560 = 1600 in it.
-			goo += (go * 52);
+			contentHeight += rowCount * 52;
 			positionui.GetComponent<RectTransform>();
-			positionui.anchoredPosition = new Vector3(-60, gow,positionui.position.z);
+			positionui.anchoredPosition = new Vector3(-60, listAnchorY,positionui.position.z);
 			contentui.GetComponent<RectTransform>();
 			// Only the vertical size is set, so the content keeps its current anchors and width.
-			contentui.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, goo);
+			contentui.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, contentHeight);
 			int opvalue = 0;
 			// The formation dropdown is synced only in the line-up view.
 			if (PlayerPrefs.GetInt("Tarkib") == 1) {

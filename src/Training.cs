@@ -137,9 +137,9 @@ public partial class Training : MonoBehaviour
 	public Dropdown TypeValue;
 	public RectTransform contentui;
     public RectTransform positionui;
-	private float go;
-	private float gow;
-	private float goo;
+	private float rowCount;
+	private float listAnchorY;
+	private float contentHeight;
 	public GameObject NotPlayerCell;
 
     private void Start()
