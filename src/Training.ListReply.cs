@@ -48,9 +48,7 @@ public partial class Training : MonoBehaviour {
 			// Each row takes 52 units of content height. For example, 30 players give 1560 outside
 			// the market and 40 + 1560 = 1600 in it.
 			contentHeight += rowCount * 52;
-			positionui.GetComponent<RectTransform>();
 			positionui.anchoredPosition = new Vector3(-60, listAnchorY,positionui.position.z);
-			contentui.GetComponent<RectTransform>();
 			// Only the vertical size is set, so the content keeps its current anchors and width.
 			contentui.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, contentHeight);
 			int opvalue = 0;
