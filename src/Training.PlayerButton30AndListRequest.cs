@@ -233,8 +233,7 @@ public partial class Training : MonoBehaviour
             BarScroll.SetActive(false); Kharid.SetActive(false);
             taeede.SetActive(false); Tarkibe.SetActive(true);
 		}
-		Vector3 moveTo = new Vector3(0.9f, BarScroll.transform.localScale.y, BarScroll.transform.localScale.z);
-		BarScroll.transform.localScale =moveTo;
+		BarScroll.transform.localScale = new Vector3(0.9f, BarScroll.transform.localScale.y, BarScroll.transform.localScale.z);
 		StartCoroutine (TrainList());
 	}
 	}
