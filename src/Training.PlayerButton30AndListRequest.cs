@@ -9,7 +9,7 @@ public partial class Training : MonoBehaviour
 	public void Player30(){
 	if (PlayerPrefs.GetInt ("ExchacngePlayerOne") != 0)
 		{
-			if((player30[11].GetComponent<Text>().text != PlayerPrefs.GetString ("ExchacngePlayerIdOne") && player30[0].activeSelf == false) && player30[2].activeSelf == false && player30[3].activeSelf == false){
+			if(player30[11].GetComponent<Text>().text != PlayerPrefs.GetString ("ExchacngePlayerIdOne") && player30[0].activeSelf == false && player30[2].activeSelf == false && player30[3].activeSelf == false){
 				playSfx (TapExchange);
 				ExchacngePlayerNameTwo =  player30[9].GetComponent<Text>().text;
 				ExchacngeAvatarTwo= int.Parse(player30[10].GetComponent<RawImage>().texture.name);

@@ -304,123 +304,123 @@ public partial class Training : MonoBehaviour
         if (BarScroll.transform.localScale.x <= 0)
 		{
 			taeede.GetComponent<Button> ().enabled = true;
-            if ((playernumber == 1))
+            if (playernumber == 1)
             {
                 player1[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 2))
+            if (playernumber == 2)
             {
                 player2[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 3))
+            if (playernumber == 3)
             {
                 player3[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 4))
+            if (playernumber == 4)
             {
                 player4[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 5))
+            if (playernumber == 5)
             {
                 player5[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 6))
+            if (playernumber == 6)
             {
                 player6[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 7))
+            if (playernumber == 7)
             {
                 player7[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 8))
+            if (playernumber == 8)
             {
                 player8[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 9))
+            if (playernumber == 9)
             {
                 player9[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 10))
+            if (playernumber == 10)
             {
                 player10[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 11))
+            if (playernumber == 11)
             {
                 player11[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 12))
+            if (playernumber == 12)
             {
                 player12[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 13))
+            if (playernumber == 13)
             {
                 player13[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 14))
+            if (playernumber == 14)
             {
                 player14[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 15))
+            if (playernumber == 15)
             {
                 player15[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 16))
+            if (playernumber == 16)
             {
                 player16[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 17))
+            if (playernumber == 17)
             {
                 player17[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 18))
+            if (playernumber == 18)
             {
                 player18[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 19))
+            if (playernumber == 19)
             {
                 player19[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 20))
+            if (playernumber == 20)
             {
                 player20[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 21))
+            if (playernumber == 21)
             {
                 player21[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 22))
+            if (playernumber == 22)
             {
                 player22[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 23))
+            if (playernumber == 23)
             {
                 player23[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 24))
+            if (playernumber == 24)
             {
                 player24[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 25))
+            if (playernumber == 25)
             {
                 player25[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 26))
+            if (playernumber == 26)
             {
                 player26[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 27))
+            if (playernumber == 27)
             {
                 player27[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 28))
+            if (playernumber == 28)
             {
                 player28[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 29))
+            if (playernumber == 29)
             {
                 player29[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            if ((playernumber == 30))
+            if (playernumber == 30)
             {
                 player30[10].GetComponent<RawImage>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
