@@ -198,19 +198,19 @@ public partial class Training : MonoBehaviour {
 				// slot. Codes other than 1, 4, 6 and 8 leave its colour unchanged.
 				if(PlayerPositionTwo == 1)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.500f,0.90f,1.000f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.5f,0.9f,1f);
 				}
 				if(PlayerPositionTwo == 4)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.900f,0.500f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.9f,0.5f,0.125f,1f);
 				}
 				if(PlayerPositionTwo == 6)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.900f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.9f,0.125f,1f);
 				}
 				if(PlayerPositionTwo == 8)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.900f,0.125f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.9f,0.125f,0.125f,1f);
 				}
 
 				// This resets the lineup avatar tint after the swap.
@@ -455,19 +455,19 @@ public partial class Training : MonoBehaviour {
 
 				if(PlayerPositionTwo == 1)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.500f,0.90f,1.000f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.5f,0.9f,1f);
 				}
 				if(PlayerPositionTwo == 4)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.900f,0.500f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.9f,0.5f,0.125f,1f);
 				}
 				if(PlayerPositionTwo == 6)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.900f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.9f,0.125f,1f);
 				}
 				if(PlayerPositionTwo == 8)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.900f,0.125f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.9f,0.125f,0.125f,1f);
 				}
 
 				who[0].GetComponent<MeshRenderer>().material.color = new Color(0.99f,0.99f,0.99f,0.99f);
@@ -706,19 +706,19 @@ public partial class Training : MonoBehaviour {
 
 				if(PlayerPositionTwo == 1)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.500f,0.90f,1.000f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.5f,0.9f,1f);
 				}
 				if(PlayerPositionTwo == 4)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.900f,0.500f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.9f,0.5f,0.125f,1f);
 				}
 				if(PlayerPositionTwo == 6)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.900f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.125f,0.9f,0.125f,1f);
 				}
 				if(PlayerPositionTwo == 8)
 				{
-					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.900f,0.125f,0.125f,1f);
+					who[5].GetComponent<MeshRenderer>().material.color = new Color(0.9f,0.125f,0.125f,1f);
 				}
 
 				who[0].GetComponent<MeshRenderer>().material.color = new Color(0.99f,0.99f,0.99f,0.99f);

@@ -151,10 +151,10 @@ public partial class Training : MonoBehaviour
 
 				// The pitch badge colour follows the code saved above: 1 blue, 4 orange, 6 green,
 				// 8 red; with no matching code the badge keeps its previous colour.
-				if(PlayerPositionTwo== 1) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.500f, 0.900f, 1); }
-				if(PlayerPositionTwo== 4) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.900f, 0.500f, 0.1250f, 1); }
-				if(PlayerPositionTwo== 6) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.900f, 0.1250f, 1); }
-				if(PlayerPositionTwo== 8){ who [5].GetComponent<MeshRenderer>().material.color = new Color(0.900f, 0.125f, 0.1250f, 1); }
+				if(PlayerPositionTwo== 1) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.5f, 0.9f, 1); }
+				if(PlayerPositionTwo== 4) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.9f, 0.5f, 0.125f, 1); }
+				if(PlayerPositionTwo== 6) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.9f, 0.125f, 1); }
+				if(PlayerPositionTwo== 8){ who [5].GetComponent<MeshRenderer>().material.color = new Color(0.9f, 0.125f, 0.125f, 1); }
 
 				// The pitch avatar is reset to near-white, clearing any tint it carried before the
 				// swap.
@@ -344,10 +344,10 @@ public partial class Training : MonoBehaviour
 					player28 [6].SetActive (false); player28 [7].SetActive (false); player28 [8].SetActive (true);
 				}
 
-				if(PlayerPositionTwo== 1) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.500f, 0.900f, 1); }
-				if(PlayerPositionTwo== 4) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.900f, 0.500f, 0.1250f, 1); }
-				if(PlayerPositionTwo== 6) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.900f, 0.1250f, 1); }
-				if(PlayerPositionTwo== 8){ who [5].GetComponent<MeshRenderer>().material.color = new Color(0.900f, 0.125f, 0.1250f, 1); }
+				if(PlayerPositionTwo== 1) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.5f, 0.9f, 1); }
+				if(PlayerPositionTwo== 4) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.9f, 0.5f, 0.125f, 1); }
+				if(PlayerPositionTwo== 6) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.9f, 0.125f, 1); }
+				if(PlayerPositionTwo== 8){ who [5].GetComponent<MeshRenderer>().material.color = new Color(0.9f, 0.125f, 0.125f, 1); }
 
 				who [0].GetComponent<MeshRenderer> ().material.color = new Color (0.99f, 0.99f, 0.99f, 0.99f);
 				
@@ -525,10 +525,10 @@ public partial class Training : MonoBehaviour
 					player29 [6].SetActive (false); player29 [7].SetActive (false); player29 [8].SetActive (true);
 				}
 
-				if(PlayerPositionTwo== 1) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.500f, 0.900f, 1); }
-				if(PlayerPositionTwo== 4) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.900f, 0.500f, 0.1250f, 1); }
-				if(PlayerPositionTwo== 6) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.900f, 0.1250f, 1); }
-				if(PlayerPositionTwo== 8){ who [5].GetComponent<MeshRenderer>().material.color = new Color(0.900f, 0.125f, 0.1250f, 1); }
+				if(PlayerPositionTwo== 1) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.5f, 0.9f, 1); }
+				if(PlayerPositionTwo== 4) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.9f, 0.5f, 0.125f, 1); }
+				if(PlayerPositionTwo== 6) {who [5].GetComponent<MeshRenderer>().material.color = new Color(0.125f, 0.9f, 0.125f, 1); }
+				if(PlayerPositionTwo== 8){ who [5].GetComponent<MeshRenderer>().material.color = new Color(0.9f, 0.125f, 0.125f, 1); }
 
 				who [0].GetComponent<MeshRenderer> ().material.color = new Color (0.99f, 0.99f, 0.99f, 0.99f);
 				
