@@ -181,8 +181,7 @@ public class Login : MonoBehaviour
                         }
 
 
-                        int hooo = int.Parse(LeagueReset);
-                        if (hooo == 1)
+                        if (int.Parse(LeagueReset) == 1)
                         {
                             PlayerPrefs.SetInt("LeagueRun", 0);
                         }
