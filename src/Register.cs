@@ -42,7 +42,6 @@ public class Register : MonoBehaviour {
 		if(GameObject.FindGameObjectWithTag("Registered")){
 			Destroy(GameObject.FindGameObjectWithTag("Registered"));
 			message = string.Empty;
-			String a = "" + user;
 			GameObject.Find("loading").GetComponent<SpriteRenderer>().enabled=false;
 			GameObject.Find ("Canvas").GetComponent<Canvas>().enabled=true;
 			i = 0;
