@@ -72,7 +72,7 @@ public class AwardController : MonoBehaviour {
 
 		if (message != string.Empty) 
 		{
-			messagetext.text = message.ToString();;
+			messagetext.text = message;
 		}
 		code = code_input . text ;
 

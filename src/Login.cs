@@ -90,7 +90,7 @@ public class Login : MonoBehaviour
 
         if (message != string.Empty)
         {
-            messagetext.text = "" + message.ToString();//write the errors
+            messagetext.text = message;//write the errors
         }
         user = username_input.text;
         password = pass_input.text;

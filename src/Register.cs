@@ -34,7 +34,7 @@ public class Register : MonoBehaviour {
 	void OnGUI(){
 		if(message!=string.Empty)
 		{
-			messagetext.text=message.ToString();
+			messagetext.text=message;
 		}
 		user = username_input.text;
 		password = pass_input.text;

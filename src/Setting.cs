@@ -78,7 +78,7 @@ public class Setting : MonoBehaviour {
 
 		if (message != string.Empty)
 		{
-			messagetext.text = message.ToString();
+			messagetext.text = message;
 		}
 
 		password = pass_input.text;

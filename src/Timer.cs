@@ -167,7 +167,7 @@ public class Timer : MonoBehaviour {
 		seconds = Mathf.CeilToInt (i) % 60;
 		minutes = Mathf.CeilToInt (i) / 60;
 		remainingTime = string.Format ("{0:00}:{1:00}", minutes, seconds);
-            Game_Timertext.text = remainingTime.ToString ();
+            Game_Timertext.text = remainingTime;
 			Game_Gold.text = PlayerPrefs.GetInt("GOLD").ToString ();
         }else{
 			io = 1;
