@@ -164,8 +164,8 @@ public class Timer : MonoBehaviour {
         if (PlayerPrefs.GetInt("Time") == 0) {
 
             i++;
-		seconds = Mathf.CeilToInt (i) % 60;
-		minutes = Mathf.CeilToInt (i) / 60;
+		seconds = i % 60;
+		minutes = i / 60;
 		remainingTime = string.Format ("{0:00}:{1:00}", minutes, seconds);
             Game_Timertext.text = remainingTime;
 			Game_Gold.text = PlayerPrefs.GetInt("GOLD").ToString ();
