@@ -136,14 +136,10 @@ public class Timer : MonoBehaviour {
                 PlayerPrefs.SetInt("GOLD",upgold);
                 WinnerBox.SetActive(true);
                 WinnerButton.SetActive(true);
-                int o = PlayerPrefs.GetInt("cupdaily") + 1;
-                int p = PlayerPrefs.GetInt("cupweekly") + 1;
-                int k = PlayerPrefs.GetInt("cupmonthly") + 1;
-                int m = PlayerPrefs.GetInt("cup") + 1;
-                PlayerPrefs.SetInt("cupdaily", o);
-                PlayerPrefs.SetInt("cupweekly", p);
-                PlayerPrefs.SetInt("cupmonthly", k);
-                PlayerPrefs.SetInt("cup", m);
+                PlayerPrefs.SetInt("cupdaily", PlayerPrefs.GetInt("cupdaily") + 1);
+                PlayerPrefs.SetInt("cupweekly", PlayerPrefs.GetInt("cupweekly") + 1);
+                PlayerPrefs.SetInt("cupmonthly", PlayerPrefs.GetInt("cupmonthly") + 1);
+                PlayerPrefs.SetInt("cup", PlayerPrefs.GetInt("cup") + 1);
             }
             else {
                 LoserBottun.SetActive(true);
