@@ -7,7 +7,7 @@ public class OnlineGme : MonoBehaviour {
 	private static string how;
 	private static string howpass;
 
-    private static int i;
+    private static int myHash;
 	
 	#region PendingGameData
     string id;
@@ -38,7 +38,7 @@ public class OnlineGme : MonoBehaviour {
 			PlayerPrefs.SetInt ("gamefriendly",0);
 		}
 		
-		i = UnityEngine.Random.Range (999999,999999999);
+		myHash = UnityEngine.Random.Range (999999,999999999);
 
         if (PlayerPrefs.GetInt ("GOLD") >=10)  // Pay 10 gold to Enter the Game 
 		{
@@ -49,7 +49,7 @@ public class OnlineGme : MonoBehaviour {
 			WWWForm form = new WWWForm();
 			form.AddField("user", how);
 			form.AddField("cup", PlayerPrefs.GetInt ("cup"));
-			form.AddField("hash",i);
+			form.AddField("hash",myHash);
 			form.AddField("NumTable",rand);
 			PlayerPrefs.SetInt ("NumTable",rand);
 			
@@ -107,7 +107,7 @@ public class OnlineGme : MonoBehaviour {
 				
 				int GOLD =  PlayerPrefs.GetInt("GOLD") - 10; //Gold Reduction ;)
 				PlayerPrefs.SetInt("GOLD",GOLD);
-				PlayerPrefs.SetString("hash", i.ToString());
+				PlayerPrefs.SetString("hash", myHash.ToString());
 				
 				StartCoroutine(checkGame());
 				
@@ -187,7 +187,7 @@ public class OnlineGme : MonoBehaviour {
 		
 		WWWForm form = new WWWForm();
 		form.AddField("user", how);
-		form.AddField("hash",i);
+		form.AddField("hash",myHash);
 		form.AddField("type", "checkgame");
 		form.AddField("sec", "YOUR_SECRET_KEY");
 		
