@@ -83,12 +83,12 @@ public class OnlineGme : MonoBehaviour {
 			
 			WWW w = new WWW("https://matchserver.example/game/ItemsData.php",form);
 			
-			StartCoroutine(GameEngine (w));
+			StartCoroutine(enterGame (w));
 		}
 		
 	}
 	
-	private IEnumerator GameEngine(WWW w)
+	private IEnumerator enterGame(WWW w)
 	{
 		yield return w;
 		string wString;
