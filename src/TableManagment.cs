@@ -38,7 +38,7 @@ public class TableManagment : MonoBehaviour {
     /// True while waiting for the first tile of a pair, false while a tile is selected and the next
     /// valid tap is the second. Every tap on a valid tile flips it.
     /// </summary>
-    private bool HowR4ow = true;
+    private bool firstPick = true;
     private Texture Material;
     private GameObject Materialer;
     private Texture Materialin;
@@ -386,13 +386,13 @@ public class TableManagment : MonoBehaviour {
                 // first pick saves its texture, material name, color, object, tag and grid
                 // position before being tinted yellow. The color must be saved before the tint so
                 // a cancel or a wrong swap can restore it.
-                if (HowR4ow && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0)
+                if (firstPick && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0)
                 {
                     numer = Mathf.Round(objectHit.transform.position.x);
                     // Rows are told apart by the parent's y, not the tile's own y, so a tile must
                     // sit under its row object for its marker to be found.
                     numparenter = Mathf.Round(objectHit.transform.parent.position.y);
-                    HowR4ow = false;
+                    firstPick = false;
                     Material = objectHit.GetComponent<MeshRenderer>().material.mainTexture;
                     MatName = objectHit.GetComponent<MeshRenderer>().material.name;
                     Materialer = objectHit;
@@ -401,8 +401,8 @@ public class TableManagment : MonoBehaviour {
                     tagme = objectHit.tag;
                     objectHit.GetComponent<MeshRenderer>().material.color = new Color(1f, 1f, 0);
                 }
-                else if (!HowR4ow && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0){
-                    HowR4ow = true;
+                else if (!firstPick && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0){
+                    firstPick = true;
                     // Tapping a tile with the same material name as the selection cancels it
                     // without cost. This includes tapping the same tile twice.
                     if (MatName != objectHit.GetComponent<MeshRenderer>().material.name)
@@ -698,7 +698,7 @@ public class TableManagment : MonoBehaviour {
                     {
                         // Cancelling the selection needs no coins, and the first pick is free
                         // again.
-                        HowR4ow = true;
+                        firstPick = true;
                         Materialer.GetComponent<MeshRenderer>().material.color = Materialercolor;
                         soundSource.GetComponent<AudioSource>().PlayOneShot(ShotTrue);
                     }
