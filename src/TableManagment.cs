@@ -42,7 +42,7 @@ public class TableManagment : MonoBehaviour {
     private Texture Material;
     private GameObject Materialer;
     private Texture Materialin;
-    private string name;
+    private string tileName;
     private Color Materialercolor;
     private string MatName;
     private string tagme;
@@ -397,7 +397,7 @@ public class TableManagment : MonoBehaviour {
                     MatName = objectHit.GetComponent<MeshRenderer>().material.name;
                     Materialer = objectHit;
                     Materialercolor = objectHit.GetComponent<MeshRenderer>().material.color;
-                    name = objectHit.name;
+                    tileName = objectHit.name;
                     tagme = objectHit.tag;
                     objectHit.GetComponent<MeshRenderer>().material.color = new Color(1f, 1f, 0);
                 }
