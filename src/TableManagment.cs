@@ -317,10 +317,9 @@ public class TableManagment : MonoBehaviour {
             if (PlayerPrefs.GetInt("GameMode") == 1)
             {
                 int lvl = PlayerPrefs.GetInt("LVL");
-                // This local hides the NextLVL field inside the block. It holds the stored level
-                // plus one, so level 4 becomes 5.
-                int NextLVL = lvl + 1;
-                PlayerPrefs.SetInt("LVL", NextLVL);
+                // The stored level plus one, so level 4 becomes 5.
+                int nextLvl = lvl + 1;
+                PlayerPrefs.SetInt("LVL", nextLvl);
                 WinnerCoin.SetActive(true);
                 NextTable.SetActive(true);
                 // Completing a board gives 6 coins. With 10 coins the total becomes 16, and the
