@@ -688,8 +688,8 @@ public class TableManagment : MonoBehaviour {
                                 // Charges 3 coins per refused swap. From 3 coins the balance
                                 // becomes 0, and the next tap on a tile goes to the coin error
                                 // branch.
-                                int GoldPlus = PlayerPrefs.GetInt("GOLD") - 3;
-                                PlayerPrefs.SetInt("GOLD", GoldPlus);
+                                int GoldMinus = PlayerPrefs.GetInt("GOLD") - 3;
+                                PlayerPrefs.SetInt("GOLD", GoldMinus);
                                 Game_Gold.text = PlayerPrefs.GetInt("GOLD").ToString();
                         }
                     }
