@@ -19,7 +19,7 @@ public class GameEngine : MonoBehaviour {
 	public TextMesh Name;
 	public TextMesh Cup;
 	public GameObject OnlineNot,leagueNot,PlayerNot;
-	string name;
+	string rivalName;
 	int cup;
 	
 	IEnumerator checkfriendly()
@@ -129,16 +129,16 @@ StartCoroutine(checkfriendly());
 		{
 		OnlineNot.SetActive(true);
 			if(PlayerPrefs.GetInt("PlayerNum") == 1){
-				name = PlayerPrefs.GetString("name2");
+				rivalName = PlayerPrefs.GetString("name2");
 				cup = PlayerPrefs.GetInt("P2_Cup");
 				Cup.GetComponent<TextMesh>().text = cup.ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(name);
+				Name.GetComponent<TextMesh>().text = Fa.faConvert(rivalName);
 				
 			}else{
-				name = PlayerPrefs.GetString("name");
+				rivalName = PlayerPrefs.GetString("name");
 				cup = PlayerPrefs.GetInt("P1_Cup");
 				Cup.GetComponent<TextMesh>().text = cup.ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(name);
+				Name.GetComponent<TextMesh>().text = Fa.faConvert(rivalName);
 			}
 		}
 		
