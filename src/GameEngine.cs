@@ -45,7 +45,7 @@ truebtn.SetActive(true);
 			
 			ClickFriends.SetActive(true);
 			
-SettingName.GetComponent<TextMesh>().text = Fa.faConvert(w.text);
+SettingName.text = Fa.faConvert(w.text);
 
 	}
 	yield return new WaitForSeconds(10f);
@@ -117,11 +117,11 @@ looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnablee.texture;
 	void Start () {
 StartCoroutine(checkfriendly());
 		if(PlayerPrefs.GetInt("GameMode") == 1){
-			Cup.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
+			Cup.text = PlayerPrefs.GetInt("cup").ToString();
 			if(PlayerPrefs.GetInt("login")== 1){
-		Name.GetComponent<TextMesh>().text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
+		Name.text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
 			}else{
-				Name.GetComponent<TextMesh>().text = "User";
+				Name.text = "User";
 			}
 		}
 		
@@ -131,22 +131,22 @@ StartCoroutine(checkfriendly());
 			if(PlayerPrefs.GetInt("PlayerNum") == 1){
 				rivalName = PlayerPrefs.GetString("name2");
 				cup = PlayerPrefs.GetInt("P2_Cup");
-				Cup.GetComponent<TextMesh>().text = cup.ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(rivalName);
+				Cup.text = cup.ToString();
+				Name.text = Fa.faConvert(rivalName);
 				
 			}else{
 				rivalName = PlayerPrefs.GetString("name");
 				cup = PlayerPrefs.GetInt("P1_Cup");
-				Cup.GetComponent<TextMesh>().text = cup.ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(rivalName);
+				Cup.text = cup.ToString();
+				Name.text = Fa.faConvert(rivalName);
 			}
 		}
 		
 		if(PlayerPrefs.GetInt("GameMode") == 3)
 		{
 		leagueNot.SetActive(true);
-			Cup.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
+			Cup.text = PlayerPrefs.GetInt("cup").ToString();
+				Name.text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
 			}
 		
 

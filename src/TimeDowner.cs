@@ -81,7 +81,7 @@ public class TimeDowner : MonoBehaviour {
                     else {
                         BackBtn.SetActive(true);
                         BackBtnui.SetActive(true);
-                        Errorin.GetComponent<TextMesh>().text = "!kÃÄIµº S¨o{ ªÃ² nj kÃºH¼TÃ¶ nIL§Ä ˆ£Î p»n oÀ nj";
+                        Errorin.text = "!kÃÄIµº S¨o{ ªÃ² nj kÃºH¼TÃ¶ nIL§Ä ˆ£Î p»n oÀ nj";
                     }
                     
                 }

@@ -144,7 +144,7 @@ public class Timer : MonoBehaviour {
             else {
                 LoserBottun.SetActive(true);
                 LoserBox.SetActive(true);
-                WinnerTime.GetComponent<TextMesh>().text = w.text;
+                WinnerTime.text = w.text;
             }
         }
         else {
