@@ -11,9 +11,7 @@ public class GameEngine : MonoBehaviour {
 	public GameObject ClickFriends;
 	public GameObject looool;
 	WWW www;
-	static WWW MeCoverEnable;
 	WWW wwwe;
-	static WWW MeCoverEnablee;
 	public GameObject BorderPicture;
 	
 	public TextMesh Name;
@@ -85,10 +83,9 @@ SceneManager.LoadScene("BuyCoinPack-c#");
         
 							www = new WWW("http://game-server.example/PhosPhor/Upload/"+PlayerPrefs.GetString("meusername")+".jpg?id="+Random.Range(1, 9999999)+"");
         yield return www;
-	MeCoverEnable = www;
         if (PlayerPrefs.GetInt("GameMode") == 1 && www.error == null)
             {
-looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnable.texture;
+looool.GetComponent<Renderer>().material.mainTexture = www.texture;
             }	
 	}
 	IEnumerator FinishDownload2()
@@ -98,19 +95,17 @@ looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnable.texture;
 		{
 			wwwe = new WWW("http://game-server.example/PhosPhor/Upload/"+PlayerPrefs.GetString("name2")+".jpg?id="+Random.Range(1, 9999999)+"");
         yield return wwwe;
-	MeCoverEnablee = wwwe;
         if (wwwe.error == null)
             {
-looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnablee.texture;
+looool.GetComponent<Renderer>().material.mainTexture = wwwe.texture;
             }
 		}else if(PlayerPrefs.GetInt("GameMode") == 2 && PlayerPrefs.GetInt("PlayerNum") == 2 && PlayerPrefs.GetInt("Cover1") == 1)
 		{
 				wwwe = new WWW("http://game-server.example/PhosPhor/Upload/"+PlayerPrefs.GetString("name")+".jpg?id="+Random.Range(1, 9999999)+"");
         yield return wwwe;
-	MeCoverEnablee = wwwe;
         if (wwwe.error == null)
             {
-looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnablee.texture;
+looool.GetComponent<Renderer>().material.mainTexture = wwwe.texture;
             }
 			}
 	}
