@@ -11,15 +11,13 @@ public class GameEngine : MonoBehaviour {
 	public GameObject ClickFriends;
 	public GameObject looool;
 	WWW www;
-	static WWW MeCoverEnable;
 	WWW wwwe;
-	static WWW MeCoverEnablee;
 	public GameObject BorderPicture;
 	
 	public TextMesh Name;
 	public TextMesh Cup;
 	public GameObject OnlineNot,leagueNot,PlayerNot;
-	string name;
+	string rivalName;
 	int cup;
 	
 	IEnumerator checkfriendly()
@@ -45,7 +43,7 @@ truebtn.SetActive(true);
 			
 			ClickFriends.SetActive(true);
 			
-SettingName.GetComponent<TextMesh>().text = Fa.faConvert(w.text);
+SettingName.text = Fa.faConvert(w.text);
 
 	}
 	yield return new WaitForSeconds(10f);
@@ -85,10 +83,9 @@ SceneManager.LoadScene("BuyCoinPack-c#");
         
 							www = new WWW("http://game-server.example/PhosPhor/Upload/"+PlayerPrefs.GetString("meusername")+".jpg?id="+Random.Range(1, 9999999)+"");
         yield return www;
-	MeCoverEnable = www;
         if (PlayerPrefs.GetInt("GameMode") == 1 && www.error == null)
             {
-looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnable.texture;
+looool.GetComponent<Renderer>().material.mainTexture = www.texture;
             }	
 	}
 	IEnumerator FinishDownload2()
@@ -98,30 +95,28 @@ looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnable.texture;
 		{
 			wwwe = new WWW("http://game-server.example/PhosPhor/Upload/"+PlayerPrefs.GetString("name2")+".jpg?id="+Random.Range(1, 9999999)+"");
         yield return wwwe;
-	MeCoverEnablee = wwwe;
         if (wwwe.error == null)
             {
-looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnablee.texture;
+looool.GetComponent<Renderer>().material.mainTexture = wwwe.texture;
             }
 		}else if(PlayerPrefs.GetInt("GameMode") == 2 && PlayerPrefs.GetInt("PlayerNum") == 2 && PlayerPrefs.GetInt("Cover1") == 1)
 		{
 				wwwe = new WWW("http://game-server.example/PhosPhor/Upload/"+PlayerPrefs.GetString("name")+".jpg?id="+Random.Range(1, 9999999)+"");
         yield return wwwe;
-	MeCoverEnablee = wwwe;
         if (wwwe.error == null)
             {
-looool.GetComponent<Renderer>().material.mainTexture = MeCoverEnablee.texture;
+looool.GetComponent<Renderer>().material.mainTexture = wwwe.texture;
             }
 			}
 	}
 	void Start () {
 StartCoroutine(checkfriendly());
 		if(PlayerPrefs.GetInt("GameMode") == 1){
-			Cup.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
+			Cup.text = PlayerPrefs.GetInt("cup").ToString();
 			if(PlayerPrefs.GetInt("login")== 1){
-		Name.GetComponent<TextMesh>().text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
+		Name.text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
 			}else{
-				Name.GetComponent<TextMesh>().text = "User";
+				Name.text = "User";
 			}
 		}
 		
@@ -129,24 +124,24 @@ StartCoroutine(checkfriendly());
 		{
 		OnlineNot.SetActive(true);
 			if(PlayerPrefs.GetInt("PlayerNum") == 1){
-				name = PlayerPrefs.GetString("name2");
+				rivalName = PlayerPrefs.GetString("name2");
 				cup = PlayerPrefs.GetInt("P2_Cup");
-				Cup.GetComponent<TextMesh>().text = cup.ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(name);
+				Cup.text = cup.ToString();
+				Name.text = Fa.faConvert(rivalName);
 				
 			}else{
-				name = PlayerPrefs.GetString("name");
+				rivalName = PlayerPrefs.GetString("name");
 				cup = PlayerPrefs.GetInt("P1_Cup");
-				Cup.GetComponent<TextMesh>().text = cup.ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(name);
+				Cup.text = cup.ToString();
+				Name.text = Fa.faConvert(rivalName);
 			}
 		}
 		
 		if(PlayerPrefs.GetInt("GameMode") == 3)
 		{
 		leagueNot.SetActive(true);
-			Cup.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cup").ToString();
-				Name.GetComponent<TextMesh>().text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
+			Cup.text = PlayerPrefs.GetInt("cup").ToString();
+				Name.text = Fa.faConvert(PlayerPrefs.GetString("meusername"));
 			}
 		
 

@@ -34,7 +34,7 @@ public class Register : MonoBehaviour {
 	void OnGUI(){
 		if(message!=string.Empty)
 		{
-			messagetext.text=message.ToString();
+			messagetext.text=message;
 		}
 		user = username_input.text;
 		password = pass_input.text;
@@ -42,7 +42,6 @@ public class Register : MonoBehaviour {
 		if(GameObject.FindGameObjectWithTag("Registered")){
 			Destroy(GameObject.FindGameObjectWithTag("Registered"));
 			message = string.Empty;
-			String a = "" + user;
 			GameObject.Find("loading").GetComponent<SpriteRenderer>().enabled=false;
 			GameObject.Find ("Canvas").GetComponent<Canvas>().enabled=true;
 			i = 0;

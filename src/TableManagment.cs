@@ -38,11 +38,11 @@ public class TableManagment : MonoBehaviour {
     /// True while waiting for the first tile of a pair, false while a tile is selected and the next
     /// valid tap is the second. Every tap on a valid tile flips it.
     /// </summary>
-    private bool HowR4ow = true;
+    private bool firstPick = true;
     private Texture Material;
     private GameObject Materialer;
     private Texture Materialin;
-    private string name;
+    private string tileName;
     private Color Materialercolor;
     private string MatName;
     private string tagme;
@@ -317,10 +317,9 @@ public class TableManagment : MonoBehaviour {
             if (PlayerPrefs.GetInt("GameMode") == 1)
             {
                 int lvl = PlayerPrefs.GetInt("LVL");
-                // This local hides the NextLVL field inside the block. It holds the stored level
-                // plus one, so level 4 becomes 5.
-                int NextLVL = lvl + 1;
-                PlayerPrefs.SetInt("LVL", NextLVL);
+                // The stored level plus one, so level 4 becomes 5.
+                int nextLvl = lvl + 1;
+                PlayerPrefs.SetInt("LVL", nextLvl);
                 WinnerCoin.SetActive(true);
                 NextTable.SetActive(true);
                 // Completing a board gives 6 coins. With 10 coins the total becomes 16, and the
@@ -386,23 +385,23 @@ public class TableManagment : MonoBehaviour {
                 // first pick saves its texture, material name, color, object, tag and grid
                 // position before being tinted yellow. The color must be saved before the tint so
                 // a cancel or a wrong swap can restore it.
-                if (HowR4ow && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0)
+                if (firstPick && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0)
                 {
                     numer = Mathf.Round(objectHit.transform.position.x);
                     // Rows are told apart by the parent's y, not the tile's own y, so a tile must
                     // sit under its row object for its marker to be found.
                     numparenter = Mathf.Round(objectHit.transform.parent.position.y);
-                    HowR4ow = false;
+                    firstPick = false;
                     Material = objectHit.GetComponent<MeshRenderer>().material.mainTexture;
                     MatName = objectHit.GetComponent<MeshRenderer>().material.name;
                     Materialer = objectHit;
                     Materialercolor = objectHit.GetComponent<MeshRenderer>().material.color;
-                    name = objectHit.name;
+                    tileName = objectHit.name;
                     tagme = objectHit.tag;
                     objectHit.GetComponent<MeshRenderer>().material.color = new Color(1f, 1f, 0);
                 }
-                else if (!HowR4ow && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0){
-                    HowR4ow = true;
+                else if (!firstPick && objectHit.tag != "BoxRed" && objectHit.tag != "BoxBlack" && objectHit.tag != "Untagged" && i == 0){
+                    firstPick = true;
                     // Tapping a tile with the same material name as the selection cancels it
                     // without cost. This includes tapping the same tile twice.
                     if (MatName != objectHit.GetComponent<MeshRenderer>().material.name)
@@ -689,8 +688,8 @@ public class TableManagment : MonoBehaviour {
                                 // Charges 3 coins per refused swap. From 3 coins the balance
                                 // becomes 0, and the next tap on a tile goes to the coin error
                                 // branch.
-                                int GoldPlus = PlayerPrefs.GetInt("GOLD") - 3;
-                                PlayerPrefs.SetInt("GOLD", GoldPlus);
+                                int GoldMinus = PlayerPrefs.GetInt("GOLD") - 3;
+                                PlayerPrefs.SetInt("GOLD", GoldMinus);
                                 Game_Gold.text = PlayerPrefs.GetInt("GOLD").ToString();
                         }
                     }
@@ -698,7 +697,7 @@ public class TableManagment : MonoBehaviour {
                     {
                         // Cancelling the selection needs no coins, and the first pick is free
                         // again.
-                        HowR4ow = true;
+                        firstPick = true;
                         Materialer.GetComponent<MeshRenderer>().material.color = Materialercolor;
                         soundSource.GetComponent<AudioSource>().PlayOneShot(ShotTrue);
                     }

@@ -136,19 +136,15 @@ public class Timer : MonoBehaviour {
                 PlayerPrefs.SetInt("GOLD",upgold);
                 WinnerBox.SetActive(true);
                 WinnerButton.SetActive(true);
-                int o = PlayerPrefs.GetInt("cupdaily") + 1;
-                int p = PlayerPrefs.GetInt("cupweekly") + 1;
-                int k = PlayerPrefs.GetInt("cupmonthly") + 1;
-                int m = PlayerPrefs.GetInt("cup") + 1;
-                PlayerPrefs.SetInt("cupdaily", o);
-                PlayerPrefs.SetInt("cupweekly", p);
-                PlayerPrefs.SetInt("cupmonthly", k);
-                PlayerPrefs.SetInt("cup", m);
+                PlayerPrefs.SetInt("cupdaily", PlayerPrefs.GetInt("cupdaily") + 1);
+                PlayerPrefs.SetInt("cupweekly", PlayerPrefs.GetInt("cupweekly") + 1);
+                PlayerPrefs.SetInt("cupmonthly", PlayerPrefs.GetInt("cupmonthly") + 1);
+                PlayerPrefs.SetInt("cup", PlayerPrefs.GetInt("cup") + 1);
             }
             else {
                 LoserBottun.SetActive(true);
                 LoserBox.SetActive(true);
-                WinnerTime.GetComponent<TextMesh>().text = w.text;
+                WinnerTime.text = w.text;
             }
         }
         else {
@@ -164,10 +160,10 @@ public class Timer : MonoBehaviour {
         if (PlayerPrefs.GetInt("Time") == 0) {
 
             i++;
-		seconds = Mathf.CeilToInt (i) % 60;
-		minutes = Mathf.CeilToInt (i) / 60;
+		seconds = i % 60;
+		minutes = i / 60;
 		remainingTime = string.Format ("{0:00}:{1:00}", minutes, seconds);
-            Game_Timertext.text = remainingTime.ToString ();
+            Game_Timertext.text = remainingTime;
 			Game_Gold.text = PlayerPrefs.GetInt("GOLD").ToString ();
         }else{
 			io = 1;
