@@ -428,12 +428,12 @@ public class TopGui : MonoBehaviour
 		 // Integer division happens before the multiply, so the width is truncated to a multiple
 		 // of 4 first. For example, a width of 1080 gives 270 × 3 = 810, and the large font
 		 // becomes floor(810 × 0.0535) = 43.
-		 int ho = Mathf.FloorToInt((PlayerPrefs.GetInt("Width")/4*3)); 
+		 int ho = PlayerPrefs.GetInt("Width")/4*3; 
  
- 		gameObject.GetComponent<TopGui>().styleo.fontSize = Mathf.FloorToInt(ho * ((float)0.0535)); 
-       gameObject.GetComponent<TopGui>().style.fontSize = Mathf.FloorToInt(ho * ((float)0.0535)); 
-       gameObject.GetComponent<TopGui>().styles.fontSize = Mathf.FloorToInt(ho * ((float)0.0475));
-	   gameObject.GetComponent<TopGui>().styless.fontSize = Mathf.FloorToInt(ho * ((float)0.0475));
+ 		styleo.fontSize = Mathf.FloorToInt(ho * 0.0535f); 
+       style.fontSize = Mathf.FloorToInt(ho * 0.0535f); 
+       styles.fontSize = Mathf.FloorToInt(ho * 0.0475f);
+	   styless.fontSize = Mathf.FloorToInt(ho * 0.0475f);
     }
     
     
