@@ -1768,54 +1768,54 @@ else
 					PlayerPrefs.SetInt("NitroPage",1);
 					// The level must be an integer string. int.Parse throws on anything else, so
 					// the tier label would not be set for this tap.
-					int u = int.Parse(rankLVL);
+					int level = int.Parse(rankLVL);
 						// The tier is chosen from inclusive upper bounds: 10, 20, 50, 100, 200,
 						// 300, 500, 800, 1200, 1600, 2000, 2500, 3000 and 3500. Anything above
 						// 3500 takes the last label. For example, level 250 falls under the 300
 						// bound and gets lable6. Zero and negative levels take lable1.
-						if(u <= 10){
+						if(level <= 10){
 							labele = lable1;
 						}
-						else if(u <= 20){
+						else if(level <= 20){
 							labele = lable2;
 						}
-						else if(u <= 50){
+						else if(level <= 50){
 							labele = lable3;
 						}
-						else if(u <= 100){
+						else if(level <= 100){
 							labele = lable4;
 						}
-						else if(u <= 200){
+						else if(level <= 200){
 							labele = lable5;
 						}
-						else if(u <= 300){
+						else if(level <= 300){
 							labele = lable6;
 						}
-						else if(u <= 500){
+						else if(level <= 500){
 							labele = lable7;
 						}
-						else if(u <= 800){
+						else if(level <= 800){
 							labele = lable8;
 						}
-						else if(u <= 1200){
+						else if(level <= 1200){
 							labele = lable9;
 						}
-						else if(u <= 1600){
+						else if(level <= 1600){
 							labele = lable10;
 						}
-						else if(u <= 2000){
+						else if(level <= 2000){
 							labele = lable11;
 						}
-						else if(u <= 2500){
+						else if(level <= 2500){
 							labele = lable12;
 						}
-						else if(u <= 3000){
+						else if(level <= 3000){
 							labele = lable13;
 						}
-						else if(u <= 3500){
+						else if(level <= 3500){
 							labele = lable14;
 						}
-						else if(u > 3500){
+						else if(level > 3500){
 							labele = lable15;
 						}
 					profilelabl2.GetComponent<TextMesh>().text = labele;
