@@ -220,14 +220,13 @@ public class Report : MonoBehaviour {
 	}
 	IEnumerator Starte(){
 		while(ig < 6000){
-			float Waiter = 0.08F;
-			yield return new WaitForSeconds(Waiter);
+			yield return new WaitForSeconds(0.08F);
 			ig++;
-			seconds = Mathf.CeilToInt(ig) % 60;
-			minutes = Mathf.CeilToInt(ig) / 60;
+			seconds = ig % 60;
+			minutes = ig / 60;
 			if(minutes <= 90 || Count > Io+1){
 				remainingTime = string.Format("{0:00}:{1:00}", minutes, seconds);
-				gametime.GetComponent<TextMesh>().text = remainingTime.ToString();
+				gametime.GetComponent<TextMesh>().text = remainingTime;
 			}
 		}
 	}
