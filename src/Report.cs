@@ -54,10 +54,10 @@ public class Report : MonoBehaviour {
 	private string remainingTime;
 	int seconds;
 	int minutes;
-	int ig;
+	int gameSeconds;
 	IEnumerator ResetImg;
 	void OnEnable () {	
-		ig = 0;
+		gameSeconds = 0;
 		I = 0;
 		Io = 0;
 		StartCoroutine(AudioSourceChange());
@@ -116,7 +116,7 @@ public class Report : MonoBehaviour {
 
 				}
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 3 ) {
-					ig = 2700;
+					gameSeconds = 2700;
 					playSfx(StartWistle);
 				}
 				if (Int32.Parse (GetDataValue (items[0], EvNume)) == 4 ) {
@@ -219,11 +219,11 @@ public class Report : MonoBehaviour {
 		GameEvent.GetComponent<MeshRenderer>().material.mainTexture = Ball;		
 	}
 	IEnumerator Starte(){
-		while(ig < 6000){
+		while(gameSeconds < 6000){
 			yield return new WaitForSeconds(0.08F);
-			ig++;
-			seconds = ig % 60;
-			minutes = ig / 60;
+			gameSeconds++;
+			seconds = gameSeconds % 60;
+			minutes = gameSeconds / 60;
 			if(minutes <= 90 || Count > Io+1){
 				remainingTime = string.Format("{0:00}:{1:00}", minutes, seconds);
 				gametime.GetComponent<TextMesh>().text = remainingTime;
