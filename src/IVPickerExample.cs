@@ -236,13 +236,8 @@ if (w.error == null) PlayerPrefs.SetInt("Cover", 1);
 
 yield return new WaitForSeconds(.5f);
 
-int width = Screen.width;
-int height = Screen.height;
-
-float wider = Screen.width * .17f;
-float heiger = Screen.height * .28f;
-int wide = Mathf.FloorToInt(wider);
-int heig = Mathf.FloorToInt(heiger);
+int wide = Mathf.FloorToInt(Screen.width * .17f);
+int heig = Mathf.FloorToInt(Screen.height * .28f);
 
                     yield return new WaitForEndOfFrame();
                     Texture2D xtures = new Texture2D(wide, heig, TextureFormat.RGB24,false);
@@ -259,8 +254,6 @@ int heig = Mathf.FloorToInt(heiger);
 
 WWWForm postForm = new WWWForm();
                 
-WWWForm form = new WWWForm();
-        form.AddField ("frameCount", Time.frameCount.ToString());
                 postForm.AddBinaryData("file", bytes, "" + PlayerPrefs.GetString("meusername") + ".jpg", "image/jpg");
 				WWW upload = new WWW(uploadURL, postForm);
                 yield return upload;
