@@ -158,7 +158,7 @@ void OnPicked(Texture2D picked){ texture = picked; }
 void OnEnable(){ ImagePicker.OnPicked += OnPicked; ImagePicker.OnError += OnError; ImagePicker.OnCancel += OnCancel; }
 void OnDisable(){ ImagePicker.OnPicked -= OnPicked; ImagePicker.OnError -= OnError; ImagePicker.OnCancel -= OnCancel; }
 	public void OnBrowswe(){
-		GameObject Hami = Instantiate(BrowseOn) as GameObject;
+		Instantiate(BrowseOn);
 ro ++;
 	ImagePicker.Open();
 	}
@@ -274,7 +274,7 @@ WWWForm postForm = new WWWForm();
          float incY=((float)1/source.height)*((float)source.height/targetHeight);
          for(int px=0; px<rpixels.Length; px++) {
              rpixels[px] = source.GetPixelBilinear(incX*((float)px%targetWidth),
-                             incY*((float)Mathf.Floor(px/targetWidth)));
+                             incY*Mathf.Floor(px/targetWidth));
          }
          result.SetPixels(rpixels,0);
          result.Apply();
