@@ -60,8 +60,6 @@ public class Friends : MonoBehaviour
     string namer;
     int numer;
 
-    static Dictionary<string, int> fu;
-
     IEnumerator Start()
     {
         PlayerPrefs.SetInt("howsceneingame", 1);

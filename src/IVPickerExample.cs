@@ -33,7 +33,6 @@ public class IVPickerExample : MonoBehaviour {
 	int Loaded;
 	public GameObject trueimg,falseimg;
 	int i;
-	private static Dictionary < string, int > fw;
 	void Update () {
 if(trueimg.active == false && falseimg.active == false && tod == 1){
  PlayerPrefs.SetInt("upbtn",1);

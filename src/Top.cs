@@ -65,7 +65,6 @@ public class Top : MonoBehaviour
 	public static string name08;
 	public static string name09;
 	public static string name010;
-	static Dictionary<string, int> gc;
 
 	void Start ()
 	{	playerMoney.GetComponent<TextMesh>().text = PlayerPrefs.GetInt("GOLD").ToString();
