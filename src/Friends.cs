@@ -92,11 +92,11 @@ public class Friends : MonoBehaviour
         else
         {
 
-            ShowF1.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr1"));
-            ShowF2.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr2"));
-            ShowF3.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr3"));
-            ShowF4.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr4"));
-            ShowF5.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr5"));
+            ShowF1.text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr1"));
+            ShowF2.text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr2"));
+            ShowF3.text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr3"));
+            ShowF4.text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr4"));
+            ShowF5.text = System.Collections.Fa.faConvert(PlayerPrefs.GetString("Fr5"));
         }
 
     }
@@ -123,11 +123,11 @@ public class Friends : MonoBehaviour
             PlayerPrefs.SetString("Fr3", F3);
             PlayerPrefs.SetString("Fr4", F4);
             PlayerPrefs.SetString("Fr5", F5);
-            ShowF1.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(F1);
-            ShowF2.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(F2);
-            ShowF3.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(F3);
-            ShowF4.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(F4);
-            ShowF5.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(F5);
+            ShowF1.text = System.Collections.Fa.faConvert(F1);
+            ShowF2.text = System.Collections.Fa.faConvert(F2);
+            ShowF3.text = System.Collections.Fa.faConvert(F3);
+            ShowF4.text = System.Collections.Fa.faConvert(F4);
+            ShowF5.text = System.Collections.Fa.faConvert(F5);
 
         }
     }
@@ -151,7 +151,7 @@ public class Friends : MonoBehaviour
 
         if (message != string.Empty)
         {
-            messagetext.text = message.ToString();
+            messagetext.text = message;
         }
         user = username_input.text;
         if (GameObject.FindGameObjectWithTag("Registered"))
@@ -222,31 +222,31 @@ public class Friends : MonoBehaviour
                 {
                     PlayerPrefs.SetString("Fr1", w.text);
                     PlayerPrefs.SetInt("F1", 1);
-                    ShowF1.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(w.text);
+                    ShowF1.text = System.Collections.Fa.faConvert(w.text);
                 }
                 else if (numberfriend == "F2")
                 {
                     PlayerPrefs.SetString("Fr2", w.text);
                     PlayerPrefs.SetInt("F2", 2);
-                    ShowF2.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(w.text);
+                    ShowF2.text = System.Collections.Fa.faConvert(w.text);
                 }
                 else if (numberfriend == "F3")
                 {
                     PlayerPrefs.SetString("Fr3", w.text);
                     PlayerPrefs.SetInt("F3", 3);
-                    ShowF3.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(w.text);
+                    ShowF3.text = System.Collections.Fa.faConvert(w.text);
                 }
                 else if (numberfriend == "F4")
                 {
                     PlayerPrefs.SetString("Fr4", w.text);
                     PlayerPrefs.SetInt("F4", 4);
-                    ShowF4.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(w.text);
+                    ShowF4.text = System.Collections.Fa.faConvert(w.text);
                 }
                 else if (numberfriend == "F5")
                 {
                     PlayerPrefs.SetString("Fr5", w.text);
                     PlayerPrefs.SetInt("F5", 5);
-                    ShowF5.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(w.text);
+                    ShowF5.text = System.Collections.Fa.faConvert(w.text);
                 }
             }
 
@@ -285,7 +285,7 @@ public class Friends : MonoBehaviour
             PlayerPrefs.SetString("otheruser", userer);
             StatusER.SetActive(false);
             ClickFriends.SetActive(true);
-            SettingNamee.GetComponent<TextMesh>().text = System.Collections.Fa.faConvert(userer);
+            SettingNamee.text = System.Collections.Fa.faConvert(userer);
         }
         yield return new WaitForSeconds(10F);
         StartCoroutine(checkfriendly());
@@ -627,11 +627,11 @@ public class Friends : MonoBehaviour
         {
             if (w.text != "!ÃÄI¶oÎ ·IdT¶H ½nIM»j IŸ‰² !SwH ½jHj fn ÂÄI‰i")
             {
-                if (w.text == "F1") { PlayerPrefs.SetInt("F1", 0); ShowF1.GetComponent<TextMesh>().text = "..."; }
-                else if (w.text == "F2") { PlayerPrefs.SetInt("F2", 0); ShowF2.GetComponent<TextMesh>().text = "..."; }
-                else if (w.text == "F3") { PlayerPrefs.SetInt("F3", 0); ShowF3.GetComponent<TextMesh>().text = "..."; }
-                else if (w.text == "F4") { PlayerPrefs.SetInt("F4", 0); ShowF4.GetComponent<TextMesh>().text = "..."; }
-                else if (w.text == "F5") { PlayerPrefs.SetInt("F5", 0); ShowF5.GetComponent<TextMesh>().text = "..."; }
+                if (w.text == "F1") { PlayerPrefs.SetInt("F1", 0); ShowF1.text = "..."; }
+                else if (w.text == "F2") { PlayerPrefs.SetInt("F2", 0); ShowF2.text = "..."; }
+                else if (w.text == "F3") { PlayerPrefs.SetInt("F3", 0); ShowF3.text = "..."; }
+                else if (w.text == "F4") { PlayerPrefs.SetInt("F4", 0); ShowF4.text = "..."; }
+                else if (w.text == "F5") { PlayerPrefs.SetInt("F5", 0); ShowF5.text = "..."; }
                 message = "!kÄjo¬ yÄHoÄ» SÃ£Î¼¶ IM ·ITw»j SvÃ² \n";
             }
             else
