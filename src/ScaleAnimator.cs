@@ -32,9 +32,8 @@ public class ScaleAnimator : MonoBehaviour {
 	IEnumerator animatePulse(GameObject _btn) {
 		float t = 1f;
 		while (t >= 0) {
-			t -= Time.deltaTime * 1f * animSpeed;
-			float metime = Time.deltaTime / 2;
-			_btn.transform.position = new Vector3(transform.position.x, transform.position.y + metime, transform.position.z);
+			t -= Time.deltaTime * animSpeed;
+			_btn.transform.position = new Vector3(transform.position.x, transform.position.y + Time.deltaTime / 2, transform.position.z);
 			_btn.transform.localScale = new Vector3(Mathf.SmoothStep(startScaleX, endScaleX, t),  Mathf.SmoothStep(startScaleY, endScaleY, t) , _btn.transform.localScale.z);
 
 
