@@ -33,7 +33,6 @@ public class IVPickerExample : MonoBehaviour {
 	int Loaded;
 	public GameObject trueimg,falseimg;
 	int i;
-	private static Dictionary < string, int > fw;
 	void Update () {
 if(trueimg.active == false && falseimg.active == false && tod == 1){
  PlayerPrefs.SetInt("upbtn",1);
@@ -158,7 +157,7 @@ void OnPicked(Texture2D picked){ texture = picked; }
 void OnEnable(){ ImagePicker.OnPicked += OnPicked; ImagePicker.OnError += OnError; ImagePicker.OnCancel += OnCancel; }
 void OnDisable(){ ImagePicker.OnPicked -= OnPicked; ImagePicker.OnError -= OnError; ImagePicker.OnCancel -= OnCancel; }
 	public void OnBrowswe(){
-		GameObject Hami = Instantiate(BrowseOn) as GameObject;
+		Instantiate(BrowseOn);
 ro ++;
 	ImagePicker.Open();
 	}
@@ -236,13 +235,8 @@ if (w.error == null) PlayerPrefs.SetInt("Cover", 1);
 
 yield return new WaitForSeconds(.5f);
 
-int width = Screen.width;
-int height = Screen.height;
-
-float wider = Screen.width * .17f;
-float heiger = Screen.height * .28f;
-int wide = Mathf.FloorToInt(wider);
-int heig = Mathf.FloorToInt(heiger);
+int wide = Mathf.FloorToInt(Screen.width * .17f);
+int heig = Mathf.FloorToInt(Screen.height * .28f);
 
                     yield return new WaitForEndOfFrame();
                     Texture2D xtures = new Texture2D(wide, heig, TextureFormat.RGB24,false);
@@ -259,8 +253,6 @@ int heig = Mathf.FloorToInt(heiger);
 
 WWWForm postForm = new WWWForm();
                 
-WWWForm form = new WWWForm();
-        form.AddField ("frameCount", Time.frameCount.ToString());
                 postForm.AddBinaryData("file", bytes, "" + PlayerPrefs.GetString("meusername") + ".jpg", "image/jpg");
 				WWW upload = new WWW(uploadURL, postForm);
                 yield return upload;
@@ -281,7 +273,7 @@ WWWForm form = new WWWForm();
          float incY=((float)1/source.height)*((float)source.height/targetHeight);
          for(int px=0; px<rpixels.Length; px++) {
              rpixels[px] = source.GetPixelBilinear(incX*((float)px%targetWidth),
-                             incY*((float)Mathf.Floor(px/targetWidth)));
+                             incY*Mathf.Floor(px/targetWidth));
          }
          result.SetPixels(rpixels,0);
          result.Apply();
