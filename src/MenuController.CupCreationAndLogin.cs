@@ -216,7 +216,7 @@ public partial class MenuController : MonoBehaviour {
             form.AddField("sec", "YOUR_SHARED_SECRET");
 
             WWW w = new WWW("https://game-server.example/signin.php", form);
-            Foo = 0;
+            autoLoggedIn = 0;
             StartCoroutine(LoGviEW(w));
         }
     }

@@ -120,7 +120,7 @@ public partial class MenuController : MonoBehaviour
 		
 		WWWForm form = new WWWForm ();
 		form.AddField ("UserId", PlayerPrefs.GetInt ("UserId"));
-		if(Foo==0)form.AddField ("Foo", how);
+		if(autoLoggedIn==0)form.AddField ("Foo", how);
 
 		form.AddField ("type", "NewChat");
 		form.AddField ("sec", "YOUR_API_SECRET");
@@ -155,7 +155,7 @@ public partial class MenuController : MonoBehaviour
 	private IEnumerator AutoLogin()
 	{
 		GameModeBH.SetActive (true);
-		Foo=1;
+		autoLoggedIn=1;
 		yield return new WaitForSeconds(0.1f);
 		how = PlayerPrefs.GetString("email");
 		howpass= PlayerPrefs.GetString("password");

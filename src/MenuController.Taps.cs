@@ -1386,26 +1386,26 @@ private IEnumerator tapManager()
 					StartCoroutine(animateButton(objectHit));
 					texterror.SetActive(false);
 						// Analyst levels 0 to 5 map to a 3% step per level; for example, level 4
-						// shows "4(12%)". Any other level keeps the previous text in foo.
+						// shows "4(12%)". Any other level keeps the previous text in ravanpezeshkLevelText.
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 0){
-							foo = "0(0%)";
+							ravanpezeshkLevelText = "0(0%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 1){
-							foo = "1(3%)";
+							ravanpezeshkLevelText = "1(3%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 2){
-							foo = "2(6%)";
+							ravanpezeshkLevelText = "2(6%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 3){
-							foo = "3(9%)";
+							ravanpezeshkLevelText = "3(9%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 4){
-							foo = "4(12%)";
+							ravanpezeshkLevelText = "4(12%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 5){
-							foo = "5(15%)";
+							ravanpezeshkLevelText = "5(15%)";
 						}
-					SatheRavanpezeshk.GetComponent<TextMesh>().text = foo;
+					SatheRavanpezeshk.GetComponent<TextMesh>().text = ravanpezeshkLevelText;
 					RoohiyePopUp.SetActive(true);
 					RoohieLoading.SetActive(false);
 					RoohieContent.SetActive(true);

@@ -66,10 +66,10 @@ public GameObject ChatTwo;
 public GameObject TrumpRun;
 
 /// <summary>
-/// C# is case sensitive, so this int Foo and the string foo further down are two separate fields.
-/// Renaming either one to match the other will not compile.
+/// 1 once AutoLogin has started and 0 after a log-in from the log-in box. While it is 0, NewChat
+/// also sends the e-mail in its "Foo" field.
 /// </summary>
-private int Foo;
+private int autoLoggedIn;
 
 public TextMesh UserName;
 public GameObject BtnImg;
@@ -585,7 +585,7 @@ public GameObject[] player30;
     /// This is initialised to an empty string rather than null. Calls such as Length or
     /// concatenation work on it before its first assignment.
     /// </summary>
-    private String foo = "";
+    private String ravanpezeshkLevelText = "";
 
     private int stadiumupprice;
     private int stradiumupnum;
