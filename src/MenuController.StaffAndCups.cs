@@ -216,7 +216,7 @@ public partial class MenuController : MonoBehaviour
 		yield return false;
 		WWWForm form = new WWWForm();
 		form.AddField("teamid" , PlayerPrefs.GetString("teamid"));
-		form.AddField("CupsType",CupStyPE);
+		form.AddField("CupsType",CupsType);
 		form.AddField("CupPrice",CupPrice.GetComponent<TextMesh>().text);
 		form.AddField("CupId",cupId);
 		form.AddField("LeagueLvl",PlayerPrefs.GetInt("leagueLevel"));
@@ -296,7 +296,7 @@ public partial class MenuController : MonoBehaviour
 					
 				}
 			}
-			else if(CupStyPE == 4)
+			else if(CupsType == 4)
 			{
 				if(int.Parse(GetDataValue(items[0],"CupCount : ")) > 0){
 					cupId = int.Parse(GetDataValue(items[0], "cup_id : "));

@@ -1792,7 +1792,7 @@ private IEnumerator tapManager()
 						PChat = 1;
 						// Opening the cup page selects the user cups (type 4) and highlights that
 						// tab with cupbg1.
-						CupStyPE = 4;
+						CupsType = 4;
 						Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
 						HazfiCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
 						UserCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg1;
@@ -2043,7 +2043,7 @@ private IEnumerator tapManager()
 						StartCoroutine(animateButton(objectHit));
 
 						noInterCup.SetActive (false);
-						CupStyPE = 1;
+						CupsType = 1;
 						NoAccess.SetActive (false);
 						Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg1;
 						HazfiCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
@@ -2081,7 +2081,7 @@ private IEnumerator tapManager()
 						noInterCup.SetActive (false);
 						CreatUpEnter.SetActive (false);
 
-						CupStyPE = 2;
+						CupsType = 2;
 						// The golden cup list loads only for accounts with AcVizhe set to 1. Other
 						// accounts see the tab highlighted with the no-access note instead.
 						if (PlayerPrefs.GetInt ("AcVizhe") == 1) {
@@ -2117,7 +2117,7 @@ private IEnumerator tapManager()
 					CreatUpEnter.SetActive (false);
 					noInterCup.SetActive (false);
 					EnterCupNotMoney.SetActive (false);
-					CupStyPE = 3;
+					CupsType = 3;
 					NoAccess.SetActive (false);
 					Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
 					HazfiCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg1;
@@ -2135,7 +2135,7 @@ private IEnumerator tapManager()
 						StartCoroutine(animateButton(objectHit));
 						CreatUpEnter.SetActive (false);
 						noInterCup.SetActive (false);
-						CupStyPE = 4;
+						CupsType = 4;
 						EnterCupNotMoney.SetActive (false);
 						NoAccess.SetActive (false);
 						Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
@@ -2153,10 +2153,10 @@ private IEnumerator tapManager()
 					playSfx(tapSfx);
 					StartCoroutine (animateButton (objectHit));
 					int newgold = int.Parse (golder.GetComponent<TextMesh> ().text);
-					// Entry needs strictly more gold than the cup price. CupStyPE 100 makes
+					// Entry needs strictly more gold than the cup price. CupsType 100 makes
 					// GetCups perform the entry rather than a list load.
 					if (newgold > CupPrices) {
-						CupStyPE = 100;
+						CupsType = 100;
 						StartCoroutine (GetCups ());
 					} else {
 						EnterCupNotMoney.SetActive (true);
@@ -2167,7 +2167,7 @@ private IEnumerator tapManager()
 					playSfx(tapSfx);
 					StartCoroutine (animateButton (objectHit));
 
-					CupStyPE = 4;
+					CupsType = 4;
 					StartCoroutine (GetCups ());
 				break;
 

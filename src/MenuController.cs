@@ -323,7 +323,7 @@ private Texture aTexture;
     public GameObject mstadium;
     public GameObject analysor;
     public GameObject modiramel;
-    private int CupStyPE;
+    private int CupsType;
 
     private int Badansaz;
     private int Doctor;
