@@ -21,11 +21,11 @@ public partial class MenuController : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			ig--;
 			seconds = Mathf.CeilToInt(ig) %60;
-			days = Mathf.CeilToInt(ig) / 3600;
-			minutes = (Mathf.CeilToInt(ig) - days * 3600) / 60;
-			if (days != 0 || minutes != 0 || seconds != 0)
+			hours = Mathf.CeilToInt(ig) / 3600;
+			minutes = (Mathf.CeilToInt(ig) - hours * 3600) / 60;
+			if (hours != 0 || minutes != 0 || seconds != 0)
 			{
-				remainingTime = string.Format("{0:00}:{1:00}:{2:00}", days, minutes, seconds);
+				remainingTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 				gametime.GetComponent<TextMesh>().text=remainingTime.ToString();
 			}
 			else
@@ -53,11 +53,11 @@ public partial class MenuController : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			igo--;
 			seconds = Mathf.CeilToInt(igo) %60;
-			days = Mathf.CeilToInt(igo) / 3600;
-			minutes = (Mathf.CeilToInt(igo) - days * 3600) / 60;
-			if (days != 0 || minutes != 0 || seconds != 0)
+			hours = Mathf.CeilToInt(igo) / 3600;
+			minutes = (Mathf.CeilToInt(igo) - hours * 3600) / 60;
+			if (hours != 0 || minutes != 0 || seconds != 0)
 			{
-				TourTime = string.Format("{0:00}:{1:00}:{2:00}", days, minutes, seconds);
+				TourTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 				TournomentoTime.GetComponent<TextMesh>().text=TourTime.ToString();
 			}
 			

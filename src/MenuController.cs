@@ -986,12 +986,12 @@ public GameObject backtomenubuttonFriends;
 	private string remainingTime;
 	private string TourTime;
 	/// <summary>
-	/// These int fields for seconds, minutes and days have no range check here. Their values depend
+	/// These int fields for seconds, minutes and hours have no range check here. Their values depend
 	/// entirely on what the setting code computes.
 	/// </summary>
 	private int seconds;
 	private int minutes;
-	private int days;
+	private int hours;
 
 	private int ig;
 	private int igo;
