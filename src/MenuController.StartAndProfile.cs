@@ -565,10 +565,10 @@ public void exitreg () {
 			if(w.text != "FalseFAndS!"){
 				StartFriendllyTime.SetActive(true);
 				ioo=int.Parse(w.text);
-				int days = Mathf.CeilToInt((float)ioo)%60;
-				int hours =Mathf.CeilToInt((float)ioo)/3600;
-				int minutes =  (Mathf.CeilToInt((float)ioo) - hours*3600)/60; 
-				string timerString = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, days);
+				int seconds = Mathf.CeilToInt(ioo)%60;
+				int hours =Mathf.CeilToInt(ioo)/3600;
+				int minutes =  (Mathf.CeilToInt(ioo) - hours*3600)/60; 
+				string timerString = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 				
 				StartFriendllyTimeText.GetComponent<TextMesh>().text = timerString;
 			}else{
