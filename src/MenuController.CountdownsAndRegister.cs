@@ -13,16 +13,16 @@ public partial class MenuController : MonoBehaviour
 	{
 		if (PlayerPrefs.GetString("gametime")  !=  string.Empty)
 		{
-			ig = int.Parse(PlayerPrefs.GetString("gametime"));
+			gameSecondsLeft = int.Parse(PlayerPrefs.GetString("gametime"));
 		}
 		
-		while(ig > 0)
+		while(gameSecondsLeft > 0)
 		{
 			yield return new WaitForSeconds(1);
-			ig--;
-			seconds = Mathf.CeilToInt(ig) %60;
-			hours = Mathf.CeilToInt(ig) / 3600;
-			minutes = (Mathf.CeilToInt(ig) - hours * 3600) / 60;
+			gameSecondsLeft--;
+			seconds = Mathf.CeilToInt(gameSecondsLeft) %60;
+			hours = Mathf.CeilToInt(gameSecondsLeft) / 3600;
+			minutes = (Mathf.CeilToInt(gameSecondsLeft) - hours * 3600) / 60;
 			if (hours != 0 || minutes != 0 || seconds != 0)
 			{
 				remainingTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
@@ -45,16 +45,16 @@ public partial class MenuController : MonoBehaviour
 	{
 		if (PlayerPrefs.GetString("Tournomento")  !=  string.Empty)
 		{
-			igo = int.Parse(PlayerPrefs.GetString("Tournomento"));
+			tournamentSecondsLeft = int.Parse(PlayerPrefs.GetString("Tournomento"));
 		}
 		
-		while(igo > 0)
+		while(tournamentSecondsLeft > 0)
 		{
 			yield return new WaitForSeconds(1);
-			igo--;
-			seconds = Mathf.CeilToInt(igo) %60;
-			hours = Mathf.CeilToInt(igo) / 3600;
-			minutes = (Mathf.CeilToInt(igo) - hours * 3600) / 60;
+			tournamentSecondsLeft--;
+			seconds = Mathf.CeilToInt(tournamentSecondsLeft) %60;
+			hours = Mathf.CeilToInt(tournamentSecondsLeft) / 3600;
+			minutes = (Mathf.CeilToInt(tournamentSecondsLeft) - hours * 3600) / 60;
 			if (hours != 0 || minutes != 0 || seconds != 0)
 			{
 				TourTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);

@@ -993,8 +993,8 @@ public GameObject backtomenubuttonFriends;
 	private int minutes;
 	private int hours;
 
-	private int ig;
-	private int igo;
+	private int gameSecondsLeft;
+	private int tournamentSecondsLeft;
 	public GameObject TournomentoTime;
 
 	public GameObject PopUpUpdate;
