@@ -570,18 +570,18 @@ public partial class MenuController : MonoBehaviour {
 	//Function reporterimg()
 	IEnumerator reporterimg() {
 		if ( int.Parse(watherbox.GetComponent<MeshRenderer> ().material.mainTexture.name) == 1) {
-			goo = 28;
+			reporterBlinks = 28;
 		}
 		if ( int.Parse(watherbox.GetComponent<MeshRenderer> ().material.mainTexture.name) == 2) {
-			goo = 27;
+			reporterBlinks = 27;
 		}
 		if ( int.Parse(watherbox.GetComponent<MeshRenderer> ().material.mainTexture.name) == 3) {
-			goo = 26;
+			reporterBlinks = 26;
 		}
 		if ( int.Parse(watherbox.GetComponent<MeshRenderer> ().material.mainTexture.name) == 4) {
-			goo = 25;
+			reporterBlinks = 25;
 		}
-		for (int ie = 0; ie < goo; ie++) {
+		for (int ie = 0; ie < reporterBlinks; ie++) {
 			yield return new WaitForSeconds (0.5f);
 			if ( WatherR.GetComponent<MeshRenderer> ().material.mainTexture.name == "reporter-man-weather") {
 				WatherR.GetComponent<MeshRenderer> ().material.mainTexture = WatherReporter [1];

@@ -629,7 +629,7 @@ public GameObject[] player30;
     public GameObject tp2;
     public GameObject tp3;
 
-    private int goo;
+    private int reporterBlinks;
 
     public GameObject DrinkNum;
     private int Dopi;
