@@ -1474,21 +1474,21 @@ private IEnumerator tapManager()
 					// The spin button's collider is turned off, so a second tap cannot start
 					// another spin while this one runs.
 					objectHit.GetComponent<BoxCollider>().enabled = false;
-					// The integer form of Random.Range excludes its upper bound, so op is 150 to
+					// The integer form of Random.Range excludes its upper bound, so spinSteps is 150 to
 					// 174 steps.
-					op = UnityEngine.Random.Range(150,175);
+					spinSteps = UnityEngine.Random.Range(150,175);
 					yield return new WaitForSeconds(0.6f);
-					while(op>0){
-						// Each step turns the wheel by an amount proportional to the remaining op,
-						// so the spin slows down to a stop. SpinRollRun is set once op reaches 55,
+					while(spinSteps>0){
+						// Each step turns the wheel by an amount proportional to the remaining spinSteps,
+						// so the spin slows down to a stop. SpinRollRun is set once spinSteps reaches 55,
 						// and SpinRollRunGold when it reaches 0.
 						yield return new WaitForSeconds(0.01f* Time.deltaTime);
-						op -= 1;
-						SpinRoll.transform.Rotate (new Vector3 (0f, 0f, 3f) * op * Time.deltaTime);
-						if(op<=55){
+						spinSteps -= 1;
+						SpinRoll.transform.Rotate (new Vector3 (0f, 0f, 3f) * spinSteps * Time.deltaTime);
+						if(spinSteps<=55){
 							PlayerPrefs.SetInt("SpinRollRun",1);
 						}
-						if(op<=0){
+						if(spinSteps<=0){
 							PlayerPrefs.SetInt("SpinRollRunGold",1);
 						}
 					}

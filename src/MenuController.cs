@@ -575,7 +575,7 @@ public GameObject[] player30;
     /// code that sets it.
     /// </summary>
     private int FriendllyTrue = 0;
-    private int op = 0;
+    private int spinSteps = 0;
     private int numOneP = 0;
     private int numTwoP = 0;
     private string numbermode;
