@@ -1689,7 +1689,7 @@ private IEnumerator tapManager()
 					// Sets the tournament as the list to load; rechecktop 1 asks for a reload.
 					PlayerPrefs.SetInt("page", 1300);
 					PlayerPrefs.SetInt("rechecktop", 1);
-					pot = 0;
+					topBackShown = 0;
 					TournomentoTimee.SetActive(true);
 					ButtonBack.SetActive(false);
 					LoadingTop.SetActive(true);
@@ -1707,10 +1707,10 @@ private IEnumerator tapManager()
 						Background.transform.position = Vector3.Lerp (Background.transform.position, new Vector3(25f,0,0), iotooo); // LerpObject
 						camera.transform.position = Vector3.Lerp (camera.transform.position, new Vector3(25f,0,-35f), iotooo); //Camera
 						yield return new WaitForSeconds (Time.deltaTime);
-						// pot makes the back button turn on only once per move.
-						if(pot == 0){
+						// topBackShown makes the back button turn on only once per move.
+						if(topBackShown == 0){
 							if(camera.transform.position.x > 24f){
-								pot = 1;
+								topBackShown = 1;
 								backtomenubuttonTop.SetActive(true);
 							}
 						}
@@ -1752,7 +1752,7 @@ private IEnumerator tapManager()
 						PlayerPrefs.SetInt("page", 1100);
 						PlayerPrefs.SetInt("rechecktop", 1);
 						TournomentoTimee.SetActive(false);
-						pot = 0;
+						topBackShown = 0;
 						tp1.transform.localScale = new Vector3(1.65f,1.1f,tp1.transform.localScale.z);
 						tp2.transform.localScale = new Vector3(1.5f,1f,tp1.transform.localScale.z);
 						tp3.transform.localScale = new Vector3(1.5f,1f,tp1.transform.localScale.z);
@@ -1769,9 +1769,9 @@ private IEnumerator tapManager()
 							Background.transform.position = Vector3.Lerp (Background.transform.position, new Vector3(25f,0,0), ipost); // LerpObject
 							camera.transform.position = Vector3.Lerp (camera.transform.position, new Vector3(25f,0,-35f), ipost); //Camera
 							yield return new WaitForSeconds (Time.deltaTime);
-							if(pot == 0){
+							if(topBackShown == 0){
 								if(camera.transform.position.x > 24f){
-									pot = 1;
+									topBackShown = 1;
 									backtomenubuttonTop.SetActive(true);
 								}
 							}
@@ -2234,7 +2234,7 @@ private IEnumerator tapManager()
 						playSfx(tapSfx);
 						StartCoroutine(animateButton(objectHit));
 						ButtonBack.SetActive(true);
-						pot = 0;
+						topBackShown = 0;
 						scrollPosition.y = 0f;
 						PlayerPrefs.SetInt("pageo", 0);
 						PlayerPrefs.SetInt("NitroPage", 0);

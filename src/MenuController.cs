@@ -1022,7 +1022,7 @@ public GameObject backtomenubuttonFriends;
 	public GameObject TournomentoTimee;
 	public GameObject popuptournoment;
 
-	private int pot;
+	private int topBackShown;
 	private int pcelle;
 	/// <summary>
 	/// These static dictionaries are shared across all instances and have no initializer, so they
