@@ -62,14 +62,14 @@ public partial class MenuController : MonoBehaviour {
 						FriendllyName.GetComponentInChildren<Text>().text=GetDataValue (items [0], "FriendllyNaAme : ");
 						// Logo and cover values are indexes into img, so the server must send
 						// numbers inside the array's range.
-						FriendllyLogo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "FriendllyLogo : "))] as Texture;
+						FriendllyLogo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "FriendllyLogo : "))];
 						FriendllyPopUp.SetActive(true);
 				}
 						
 				PlayerPrefs.SetInt("img",int.Parse(GetDataValue (items [0], "cover : ")));
 				// Read back from PlayerPrefs right after the write, so the cover shown is the one
 				// just stored.
-				BtnImg.GetComponent<MeshRenderer>().material.mainTexture=img[PlayerPrefs.GetInt("img")] as Texture;
+				BtnImg.GetComponent<MeshRenderer>().material.mainTexture=img[PlayerPrefs.GetInt("img")];
 				
 				PlayerPrefs.SetInt("UserId",int.Parse(GetDataValue (items [0], "UserId : ")));
 				// Reward 0 shows the spin pop-up; any other value hides it.
@@ -110,7 +110,7 @@ public partial class MenuController : MonoBehaviour {
 					team1freekick.GetComponent<TextMesh>().text=GetDataValue(items [0], "freekick_a : ");
 					team1korner.GetComponent<TextMesh>().text=GetDataValue(items [0], "corner_a : ");
 					team1malekiyat.GetComponent<TextMesh>().text=GetDataValue(items [0], "ballown_a : ");
-					team1logo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue(items [0], "team_a_logo : "))] as Texture;
+					team1logo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue(items [0], "team_a_logo : "))];
 
 					team2name.GetComponent<TextMesh>().text=Fa.faConvert(GetDataValue(items [0], "team_b_name : "));
 					team2name.GetComponentInChildren<Text>().text=GetDataValue(items [0], "team_b_name : ");
@@ -122,7 +122,7 @@ public partial class MenuController : MonoBehaviour {
 					team2freekick.GetComponent<TextMesh>().text=GetDataValue(items [0], "freekick_b : ");
 					team2korner.GetComponent<TextMesh>().text=GetDataValue(items [0], "corner_b : ");
 					team2malekiyat.GetComponent<TextMesh>().text=GetDataValue(items [0], "ballown_b : ");
-					team2logo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue(items [0], "team_b_logo : "))] as Texture;
+					team2logo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue(items [0], "team_b_logo : "))];
 
 					// This compares with the team name of this reply, which "name" only stores
 					// further down; a player who is not team A counts as team 2.
@@ -144,14 +144,14 @@ public partial class MenuController : MonoBehaviour {
 					notleague.SetActive(false);
 
 
-					t1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam1 : "))] as Texture;
-					ta1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam2 : "))] as Texture;
-					tb1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam3 : "))] as Texture;
-					tc1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam4 : "))] as Texture;
-					td1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam5 : "))] as Texture;
-					te1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam6 : "))] as Texture;
-					tf1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam7 : "))] as Texture;
-					tg1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam8 : "))] as Texture;
+					t1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam1 : "))];
+					ta1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam2 : "))];
+					tb1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam3 : "))];
+					tc1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam4 : "))];
+					td1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam5 : "))];
+					te1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam6 : "))];
+					tf1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam7 : "))];
+					tg1.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "logoteam8 : "))];
 
 					t2.GetComponent<TextMesh>().text=Fa.faConvert(GetDataValue(items [0], "nameteam1 : "));
 					t2.GetComponentInChildren<Text>().text=GetDataValue(items [0], "nameteam1 : ");
@@ -281,13 +281,13 @@ public partial class MenuController : MonoBehaviour {
 					// Weather IDs 1 to 3 pick their own texture; every other value, including 0,
 					// uses the fourth.
 					if(int.Parse(GetDataValue (items [0], "weatherid : "))==1){
-						watherbox.GetComponent<MeshRenderer>().material.mainTexture=watherone as Texture;
+						watherbox.GetComponent<MeshRenderer>().material.mainTexture=watherone;
 					}else if(int.Parse(GetDataValue (items [0], "weatherid : "))==2){
-						watherbox.GetComponent<MeshRenderer>().material.mainTexture=wathertwo as Texture;
+						watherbox.GetComponent<MeshRenderer>().material.mainTexture=wathertwo;
 					}else if(int.Parse(GetDataValue (items [0], "weatherid : "))==3){
-						watherbox.GetComponent<MeshRenderer>().material.mainTexture=wathertree as Texture;
+						watherbox.GetComponent<MeshRenderer>().material.mainTexture=wathertree;
 					}else {
-						watherbox.GetComponent<MeshRenderer>().material.mainTexture=watherfor as Texture;
+						watherbox.GetComponent<MeshRenderer>().material.mainTexture=watherfor;
 					}
 
 					// Spirit is saved only when there is a next match; the bar at the top is sized
@@ -304,26 +304,26 @@ public partial class MenuController : MonoBehaviour {
 					// Stadium levels 1 to 5 map to fixed capacities in the client; any other value
 					// shows the largest stadium and 500,000.
 					if(int.Parse(GetDataValue (items [0], "stadium : "))==1){
-						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium1 as Texture;
+						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium1;
 						stadtext.GetComponent<TextMesh>().text="5,000";
 					}else if(int.Parse(GetDataValue (items [0], "stadium : "))==2){
-						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium2 as Texture;
+						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium2;
 						stadtext.GetComponent<TextMesh>().text="10,000";
 					}else if(int.Parse(GetDataValue (items [0], "stadium : "))==3){
-						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium3 as Texture;
+						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium3;
 						stadtext.GetComponent<TextMesh>().text="25,000";
 					}else if(int.Parse(GetDataValue (items [0], "stadium : "))==4){
-						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium4 as Texture;
+						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium4;
 						stadtext.GetComponent<TextMesh>().text="50,000";
 					}else if(int.Parse(GetDataValue (items [0], "stadium : "))==5){
-						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium5 as Texture;
+						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium5;
 						stadtext.GetComponent<TextMesh>().text="100,000";
 					}else {
-						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium6 as Texture;
+						stadiumtext.GetComponent<MeshRenderer>().material.mainTexture=stadium6;
 						stadtext.GetComponent<TextMesh>().text="500,000";
 					}
-					teamaLogo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teamaLogo : "))] as Texture;
-					teambLogo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teambLogo : "))] as Texture;
+					teamaLogo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teamaLogo : "))];
+					teambLogo.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teambLogo : "))];
 
 				}else{
 					gametype="(ÁpIM ·»kM)";
@@ -397,13 +397,13 @@ public partial class MenuController : MonoBehaviour {
 					if(PlayerPrefs.GetString("team1name")==PlayerPrefs.GetString("name")){
 						PlayerPrefs.SetInt("myteam",1);
 						AnalyseShowTeam=GetDataValue(items [0], "teamb : ");
-						PopUpAnalyse.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teambLogo : "))] as Texture;
+						PopUpAnalyse.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teambLogo : "))];
 						PopUpTeamNameAlanyse.GetComponent<TextMesh>().text=Fa.faConvert(PlayerPrefs.GetString("team2name"));
 						AnalyseTeam2.SetActive(true);
 					}else if(PlayerPrefs.GetString("team2name")==PlayerPrefs.GetString("name")){
 						PlayerPrefs.SetInt("myteam",2);
 						AnalyseShowTeam=GetDataValue(items [0], "teama : ");
-						PopUpAnalyse.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teamaLogo : "))] as Texture;
+						PopUpAnalyse.GetComponent<MeshRenderer>().material.mainTexture=img[int.Parse(GetDataValue (items [0], "teamaLogo : "))];
 						PopUpTeamNameAlanyse.GetComponent<TextMesh>().text=Fa.faConvert(PlayerPrefs.GetString("team1name"));;
 						AnalyseTeam1.SetActive(true);
 					}
