@@ -394,7 +394,6 @@ private IEnumerator tapManager()
 					playSfx(tapSfx);
 					// Resets the chat scroll content to x 49 so the list reopens at its start. The
 					// chat opens with its loader showing.
-					RectTransform	scrollContento	= (RectTransform)contentuii.GetComponent<RectTransform>();
 					contentuii.anchoredPosition = new Vector3(49f,0,contentuii.position.z);
 					StartCoroutine(animateButton(objectHit));
 					PChat = 0;
