@@ -2151,10 +2151,10 @@ private IEnumerator tapManager()
 				case "EnterToCup":
 					playSfx(tapSfx);
 					StartCoroutine (animateButton (objectHit));
-					int newgold = int.Parse (golder.GetComponent<TextMesh> ().text);
+					int gold = int.Parse (golder.GetComponent<TextMesh> ().text);
 					// Entry needs strictly more gold than the cup price. CupsType 100 makes
 					// GetCups perform the entry rather than a list load.
-					if (newgold > CupPrices) {
+					if (gold > CupPrices) {
 						CupsType = 100;
 						StartCoroutine (GetCups ());
 					} else {
