@@ -66,10 +66,10 @@ public GameObject ChatTwo;
 public GameObject TrumpRun;
 
 /// <summary>
-/// C# is case sensitive, so this int Foo and the string foo further down are two separate fields.
-/// Renaming either one to match the other will not compile.
+/// 1 once AutoLogin has started and 0 after a log-in from the log-in box. While it is 0, NewChat
+/// also sends the e-mail in its "Foo" field.
 /// </summary>
-private int Foo;
+private int autoLoggedIn;
 
 public TextMesh UserName;
 public GameObject BtnImg;
@@ -323,7 +323,7 @@ private Texture aTexture;
     public GameObject mstadium;
     public GameObject analysor;
     public GameObject modiramel;
-    private int CupStyPE;
+    private int CupsType;
 
     private int Badansaz;
     private int Doctor;
@@ -575,7 +575,7 @@ public GameObject[] player30;
     /// code that sets it.
     /// </summary>
     private int FriendllyTrue = 0;
-    private int op = 0;
+    private int spinSteps = 0;
     private int numOneP = 0;
     private int numTwoP = 0;
     private string numbermode;
@@ -585,7 +585,7 @@ public GameObject[] player30;
     /// This is initialised to an empty string rather than null. Calls such as Length or
     /// concatenation work on it before its first assignment.
     /// </summary>
-    private String foo = "";
+    private String ravanpezeshkLevelText = "";
 
     private int stadiumupprice;
     private int stradiumupnum;
@@ -629,7 +629,7 @@ public GameObject[] player30;
     public GameObject tp2;
     public GameObject tp3;
 
-    private int goo;
+    private int reporterBlinks;
 
     public GameObject DrinkNum;
     private int Dopi;
@@ -986,15 +986,15 @@ public GameObject backtomenubuttonFriends;
 	private string remainingTime;
 	private string TourTime;
 	/// <summary>
-	/// These int fields for seconds, minutes and days have no range check here. Their values depend
+	/// These int fields for seconds, minutes and hours have no range check here. Their values depend
 	/// entirely on what the setting code computes.
 	/// </summary>
 	private int seconds;
 	private int minutes;
-	private int days;
+	private int hours;
 
-	private int ig;
-	private int igo;
+	private int gameSecondsLeft;
+	private int tournamentSecondsLeft;
 	public GameObject TournomentoTime;
 
 	public GameObject PopUpUpdate;
@@ -1022,7 +1022,7 @@ public GameObject backtomenubuttonFriends;
 	public GameObject TournomentoTimee;
 	public GameObject popuptournoment;
 
-	private int pot;
+	private int topBackShown;
 	private int pcelle;
 	/// <summary>
 	/// These static dictionaries are shared across all instances and have no initializer, so they

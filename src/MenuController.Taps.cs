@@ -394,7 +394,6 @@ private IEnumerator tapManager()
 					playSfx(tapSfx);
 					// Resets the chat scroll content to x 49 so the list reopens at its start. The
 					// chat opens with its loader showing.
-					RectTransform	scrollContento	= (RectTransform)contentuii.GetComponent<RectTransform>();
 					contentuii.anchoredPosition = new Vector3(49f,0,contentuii.position.z);
 					StartCoroutine(animateButton(objectHit));
 					PChat = 0;
@@ -1386,26 +1385,26 @@ private IEnumerator tapManager()
 					StartCoroutine(animateButton(objectHit));
 					texterror.SetActive(false);
 						// Analyst levels 0 to 5 map to a 3% step per level; for example, level 4
-						// shows "4(12%)". Any other level keeps the previous text in foo.
+						// shows "4(12%)". Any other level keeps the previous text in ravanpezeshkLevelText.
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 0){
-							foo = "0(0%)";
+							ravanpezeshkLevelText = "0(0%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 1){
-							foo = "1(3%)";
+							ravanpezeshkLevelText = "1(3%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 2){
-							foo = "2(6%)";
+							ravanpezeshkLevelText = "2(6%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 3){
-							foo = "3(9%)";
+							ravanpezeshkLevelText = "3(9%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 4){
-							foo = "4(12%)";
+							ravanpezeshkLevelText = "4(12%)";
 						}
 						if(PlayerPrefs.GetInt ("AnalysorLevel") == 5){
-							foo = "5(15%)";
+							ravanpezeshkLevelText = "5(15%)";
 						}
-					SatheRavanpezeshk.GetComponent<TextMesh>().text = foo;
+					SatheRavanpezeshk.GetComponent<TextMesh>().text = ravanpezeshkLevelText;
 					RoohiyePopUp.SetActive(true);
 					RoohieLoading.SetActive(false);
 					RoohieContent.SetActive(true);
@@ -1474,21 +1473,21 @@ private IEnumerator tapManager()
 					// The spin button's collider is turned off, so a second tap cannot start
 					// another spin while this one runs.
 					objectHit.GetComponent<BoxCollider>().enabled = false;
-					// The integer form of Random.Range excludes its upper bound, so op is 150 to
+					// The integer form of Random.Range excludes its upper bound, so spinSteps is 150 to
 					// 174 steps.
-					op = UnityEngine.Random.Range(150,175);
+					spinSteps = UnityEngine.Random.Range(150,175);
 					yield return new WaitForSeconds(0.6f);
-					while(op>0){
-						// Each step turns the wheel by an amount proportional to the remaining op,
-						// so the spin slows down to a stop. SpinRollRun is set once op reaches 55,
+					while(spinSteps>0){
+						// Each step turns the wheel by an amount proportional to the remaining spinSteps,
+						// so the spin slows down to a stop. SpinRollRun is set once spinSteps reaches 55,
 						// and SpinRollRunGold when it reaches 0.
 						yield return new WaitForSeconds(0.01f* Time.deltaTime);
-						op -= 1;
-						SpinRoll.transform.Rotate (new Vector3 (0f, 0f, 3f) * op * Time.deltaTime);
-						if(op<=55){
+						spinSteps -= 1;
+						SpinRoll.transform.Rotate (new Vector3 (0f, 0f, 3f) * spinSteps * Time.deltaTime);
+						if(spinSteps<=55){
 							PlayerPrefs.SetInt("SpinRollRun",1);
 						}
-						if(op<=0){
+						if(spinSteps<=0){
 							PlayerPrefs.SetInt("SpinRollRunGold",1);
 						}
 					}
@@ -1689,7 +1688,7 @@ private IEnumerator tapManager()
 					// Sets the tournament as the list to load; rechecktop 1 asks for a reload.
 					PlayerPrefs.SetInt("page", 1300);
 					PlayerPrefs.SetInt("rechecktop", 1);
-					pot = 0;
+					topBackShown = 0;
 					TournomentoTimee.SetActive(true);
 					ButtonBack.SetActive(false);
 					LoadingTop.SetActive(true);
@@ -1707,10 +1706,10 @@ private IEnumerator tapManager()
 						Background.transform.position = Vector3.Lerp (Background.transform.position, new Vector3(25f,0,0), iotooo); // LerpObject
 						camera.transform.position = Vector3.Lerp (camera.transform.position, new Vector3(25f,0,-35f), iotooo); //Camera
 						yield return new WaitForSeconds (Time.deltaTime);
-						// pot makes the back button turn on only once per move.
-						if(pot == 0){
+						// topBackShown makes the back button turn on only once per move.
+						if(topBackShown == 0){
 							if(camera.transform.position.x > 24f){
-								pot = 1;
+								topBackShown = 1;
 								backtomenubuttonTop.SetActive(true);
 							}
 						}
@@ -1752,7 +1751,7 @@ private IEnumerator tapManager()
 						PlayerPrefs.SetInt("page", 1100);
 						PlayerPrefs.SetInt("rechecktop", 1);
 						TournomentoTimee.SetActive(false);
-						pot = 0;
+						topBackShown = 0;
 						tp1.transform.localScale = new Vector3(1.65f,1.1f,tp1.transform.localScale.z);
 						tp2.transform.localScale = new Vector3(1.5f,1f,tp1.transform.localScale.z);
 						tp3.transform.localScale = new Vector3(1.5f,1f,tp1.transform.localScale.z);
@@ -1769,9 +1768,9 @@ private IEnumerator tapManager()
 							Background.transform.position = Vector3.Lerp (Background.transform.position, new Vector3(25f,0,0), ipost); // LerpObject
 							camera.transform.position = Vector3.Lerp (camera.transform.position, new Vector3(25f,0,-35f), ipost); //Camera
 							yield return new WaitForSeconds (Time.deltaTime);
-							if(pot == 0){
+							if(topBackShown == 0){
 								if(camera.transform.position.x > 24f){
-									pot = 1;
+									topBackShown = 1;
 									backtomenubuttonTop.SetActive(true);
 								}
 							}
@@ -1792,7 +1791,7 @@ private IEnumerator tapManager()
 						PChat = 1;
 						// Opening the cup page selects the user cups (type 4) and highlights that
 						// tab with cupbg1.
-						CupStyPE = 4;
+						CupsType = 4;
 						Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
 						HazfiCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
 						UserCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg1;
@@ -2043,7 +2042,7 @@ private IEnumerator tapManager()
 						StartCoroutine(animateButton(objectHit));
 
 						noInterCup.SetActive (false);
-						CupStyPE = 1;
+						CupsType = 1;
 						NoAccess.SetActive (false);
 						Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg1;
 						HazfiCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
@@ -2081,7 +2080,7 @@ private IEnumerator tapManager()
 						noInterCup.SetActive (false);
 						CreatUpEnter.SetActive (false);
 
-						CupStyPE = 2;
+						CupsType = 2;
 						// The golden cup list loads only for accounts with AcVizhe set to 1. Other
 						// accounts see the tab highlighted with the no-access note instead.
 						if (PlayerPrefs.GetInt ("AcVizhe") == 1) {
@@ -2117,7 +2116,7 @@ private IEnumerator tapManager()
 					CreatUpEnter.SetActive (false);
 					noInterCup.SetActive (false);
 					EnterCupNotMoney.SetActive (false);
-					CupStyPE = 3;
+					CupsType = 3;
 					NoAccess.SetActive (false);
 					Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
 					HazfiCup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg1;
@@ -2135,7 +2134,7 @@ private IEnumerator tapManager()
 						StartCoroutine(animateButton(objectHit));
 						CreatUpEnter.SetActive (false);
 						noInterCup.SetActive (false);
-						CupStyPE = 4;
+						CupsType = 4;
 						EnterCupNotMoney.SetActive (false);
 						NoAccess.SetActive (false);
 						Championcup.GetComponent<MeshRenderer> ().material.mainTexture = cupbg2;
@@ -2152,11 +2151,11 @@ private IEnumerator tapManager()
 				case "EnterToCup":
 					playSfx(tapSfx);
 					StartCoroutine (animateButton (objectHit));
-					int newgold = int.Parse (golder.GetComponent<TextMesh> ().text);
-					// Entry needs strictly more gold than the cup price. CupStyPE 100 makes
+					int gold = int.Parse (golder.GetComponent<TextMesh> ().text);
+					// Entry needs strictly more gold than the cup price. CupsType 100 makes
 					// GetCups perform the entry rather than a list load.
-					if (newgold > CupPrices) {
-						CupStyPE = 100;
+					if (gold > CupPrices) {
+						CupsType = 100;
 						StartCoroutine (GetCups ());
 					} else {
 						EnterCupNotMoney.SetActive (true);
@@ -2167,7 +2166,7 @@ private IEnumerator tapManager()
 					playSfx(tapSfx);
 					StartCoroutine (animateButton (objectHit));
 
-					CupStyPE = 4;
+					CupsType = 4;
 					StartCoroutine (GetCups ());
 				break;
 
@@ -2234,7 +2233,7 @@ private IEnumerator tapManager()
 						playSfx(tapSfx);
 						StartCoroutine(animateButton(objectHit));
 						ButtonBack.SetActive(true);
-						pot = 0;
+						topBackShown = 0;
 						scrollPosition.y = 0f;
 						PlayerPrefs.SetInt("pageo", 0);
 						PlayerPrefs.SetInt("NitroPage", 0);
