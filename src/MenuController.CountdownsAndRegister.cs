@@ -20,9 +20,9 @@ public partial class MenuController : MonoBehaviour
 		{
 			yield return new WaitForSeconds(1);
 			gameSecondsLeft--;
-			seconds = Mathf.CeilToInt(gameSecondsLeft) %60;
-			hours = Mathf.CeilToInt(gameSecondsLeft) / 3600;
-			minutes = (Mathf.CeilToInt(gameSecondsLeft) - hours * 3600) / 60;
+			seconds = gameSecondsLeft %60;
+			hours = gameSecondsLeft / 3600;
+			minutes = (gameSecondsLeft - hours * 3600) / 60;
 			if (hours != 0 || minutes != 0 || seconds != 0)
 			{
 				remainingTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
@@ -52,9 +52,9 @@ public partial class MenuController : MonoBehaviour
 		{
 			yield return new WaitForSeconds(1);
 			tournamentSecondsLeft--;
-			seconds = Mathf.CeilToInt(tournamentSecondsLeft) %60;
-			hours = Mathf.CeilToInt(tournamentSecondsLeft) / 3600;
-			minutes = (Mathf.CeilToInt(tournamentSecondsLeft) - hours * 3600) / 60;
+			seconds = tournamentSecondsLeft %60;
+			hours = tournamentSecondsLeft / 3600;
+			minutes = (tournamentSecondsLeft - hours * 3600) / 60;
 			if (hours != 0 || minutes != 0 || seconds != 0)
 			{
 				TourTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);

@@ -565,9 +565,9 @@ public void exitreg () {
 			if(w.text != "FalseFAndS!"){
 				StartFriendllyTime.SetActive(true);
 				ioo=int.Parse(w.text);
-				int seconds = Mathf.CeilToInt(ioo)%60;
-				int hours =Mathf.CeilToInt(ioo)/3600;
-				int minutes =  (Mathf.CeilToInt(ioo) - hours*3600)/60; 
+				int seconds = ioo%60;
+				int hours =ioo/3600;
+				int minutes =  (ioo - hours*3600)/60; 
 				string timerString = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 				
 				StartFriendllyTimeText.GetComponent<TextMesh>().text = timerString;
